@@ -1,0 +1,810 @@
+/*
+ * Runs a multi-step wizard that narrows a list of securities and then collects export settings,
+ * for either trade-and-quote data or summary database data depending on which constructor is used.
+ * Each constructor fills three parallel lists indexed by step: the panels, their init delegates
+ * and their can-advance checks, so the same index must refer to the same step in all three. On
+ * load every init delegate runs once. After that, Next and Back find the visible panel, Next may
+ * have the current step's check veto the move, and ShowPanel shows the neighbouring panel.
+ * Per-security data lives in parallel arrays indexed by position, and each filter step marks its
+ * own bool array of the same length.
+ */
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using System.IO;
+
+namespace PelraVio
+{
+    public partial class frmFileWizard : Form
+    {
+        /// <summary>
+        /// Parallel per-security arrays: entry j of tickers, usage, names, businesses, foreign and
+        /// common all describe the same security, and position j is what the include arrays and the
+        /// grids' index column refer to. Usage, foreign and common are filled only by the
+        /// summary-database constructor and stay null in TAQ mode.
+        /// </summary>
+        private string[] s_tickers;
+        private string[] s_usage;
+        private string[] s_names;
+        private string[] s_businesses;
+        private bool[] s_foreign;
+        private bool[] s_common;
+
+        /// <summary>
+        /// Entry 0 is an empty string, and the remaining entries name the four filter sources in
+        /// the same order as the filter steps: file, ticker, name, business.
+        /// </summary>
+        string[] selected_lists = new string[] { "", "Files", "Ticker", "Name", "Business" };
+
+        /// <summary>
+        /// One flag per security for each filter source, each of length n_tic, with include holding
+        /// the combined result. The code below only ever sets include_file to true, so loading
+        /// another list file adds to earlier selections rather than replacing them.
+        /// </summary>
+        bool[] include_file;
+        bool[] include_tickers;
+        bool[] include_names;
+        bool[] include_businesses;
+        bool[] include;
+        /// <summary>
+        /// Number of securities, taken from the tickers array. Every loop over securities runs from
+        /// 0 to n_tic - 1, so names and businesses (and usage in summary mode) must be at least
+        /// this long.
+        /// </summary>
+        int n_tic;
+
+        /// <summary>
+        /// Date bounds handed in by the caller. The TAQ constructor widens its int day arguments to
+        /// long and never assigns the month bounds, so they stay zero.
+        /// </summary>
+        long firstDay;
+        long lastDay;
+        long firstMonth;
+        long lastMonth;
+
+        /// <summary>
+        /// Only the one matching isTaq is assigned; the other stays at its default.
+        /// </summary>
+        SaveToFileInfo saveInfo;
+        SaveToTaqFileInfo saveTaqInfo;
+
+        /// <summary>
+        /// Selects the mode. True hides the usage column and skips usage checks when reading list
+        /// files; false shows the foreign and common filters.
+        /// </summary>
+        bool isTaq;
+
+        private System.ComponentModel.IContainer components;
+        private Panel panelStep1a;
+        private Label label3;
+        private GroupBox groupBox1;
+        private RadioButton rbTickerOr;
+        private RadioButton rbTickerAnd;
+        private TextBox tbTickerContains;
+        private TextBox tbTickerStarts;
+        private Button bnCancel;
+        private Button bnBack;
+        private Button bnNext;
+        private Panel panel1;
+        private DataGridView dgvStocksByTicker;
+        private ComboBox cbTickerStartsWith;
+        private Label label1;
+        private Label lblTickerCount;
+        private ComboBox cbTickerContains;
+        private Panel panelStep0;
+        private Label label5;
+        private Label lblStep0Securities;
+        private Label label7;
+        private Label label9;
+        private Label label8;
+        private Panel panelStep1b;
+        private Label label2;
+        private Label label4;
+        private Label label6;
+        private Label lblNameCount;
+        private DataGridView dgvStocksByName;
+        private Label label11;
+        private GroupBox groupBox2;
+        private ComboBox cbNameContains;
+        private ComboBox cbNameStartsWith;
+        private RadioButton rbNameOr;
+        private RadioButton rbNameAnd;
+        private TextBox tbNameContains;
+        private TextBox tbNameStarts;
+        private Panel panelStep1c;
+        private Label label10;
+        private Label label12;
+        private Label label13;
+        private Label lblBusinessCount;
+        private DataGridView dgvStocksByBusiness;
+        private Label label15;
+        private GroupBox groupBox3;
+        private ComboBox cbBusinessContains;
+        private ComboBox cbBusinessStartsWith;
+        private RadioButton rbBusinessOr;
+        private RadioButton rbBusinessAnd;
+        private TextBox tbBusinessContains;
+        private TextBox tbBusinessStarts;
+        private Panel panelStep1d;
+        private Label label14;
+        private Label label16;
+        private Label label17;
+        private Label lblSelectedCount;
+        private DataGridView dgvStocksByAll;
+        private Label label19;
+        private GroupBox groupBox4;
+        private RadioButton rb1dOr12;
+        private RadioButton rb1dAnd12;
+        private ComboBox cb1dList1;
+        private Panel panel1dAndOr12;
+        private Panel panel1dIn1;
+        private RadioButton rb1dIn1;
+        private RadioButton rb1dNotIn1;
+        private Panel panel1dIn3;
+        private RadioButton rb1dIn3;
+        private RadioButton rb1dNotIn3;
+        private ComboBox cb1dList3;
+        private Panel panel1dIn2;
+        private RadioButton rb1dIn2;
+        private RadioButton rb1dNotIn2;
+        private ComboBox cb1dList2;
+        private Panel panel1dAndOr23;
+        private RadioButton rb1dAnd23;
+        private RadioButton rb1dOr23;
+        private Panel panelStep2;
+        private Label label21;
+        private Label label25;
+        private GroupBox groupBox5;
+        private Label lblWarning;
+        private GroupBox groupBox6;
+        private RadioButton rb2DailyAll;
+        private RadioButton rb2DailyNone;
+        private CheckBox cb2DailyReturn;
+        private CheckBox cb2DailyQuoteChanges;
+        private CheckBox cb2DailyQuotes;
+        private CheckBox cb2DailyVolume;
+        private CheckBox cb2DailyTransactions;
+        private CheckBox cb2DailyLow;
+        private CheckBox cb2DailyHigh;
+        private CheckBox cb2DailyClosingAsk;
+        private CheckBox cb2DailyClosingBid;
+        private CheckBox cb2DailyClosingPrice;
+        private CheckBox cb2DailyOpeningAsk;
+        private CheckBox cb2DailyOpeningBid;
+        private CheckBox cb2DailyOpenPrice;
+        private GroupBox groupBox9;
+        private Label label20;
+        private RadioButton rb2PriceAdjustmentsYes;
+        private RadioButton rb2PriceAdjustmentsNo;
+        private GroupBox groupBox7;
+        private CheckBox cb2MonthlySoS;
+        private CheckBox cb2MonthlyVolume;
+        private CheckBox cb2MonthlyTransactions;
+        private CheckBox cb2MonthlyBeta;
+        private CheckBox cb2MonthlyEPS;
+        private CheckBox cb2MonthlyReturn;
+        private CheckBox cb2MonthlyClosingPrice;
+        private GroupBox groupBox8;
+        private RadioButton rb2MonthlyAll;
+        private RadioButton rb2MonthlyNone;
+        private GroupBox gbForeignBased;
+        private RadioButton rb1dForeignEither;
+        private RadioButton rb1dForeignYes;
+        private RadioButton rb1dForeignNo;
+        private GroupBox gbNonCommon;
+        private RadioButton rb1dCommonEither;
+        private RadioButton rb1dCommonYes;
+        private RadioButton rb1dCommonNo;
+        private Panel panelStep1;
+        private Label label18;
+        private Label label22;
+        private Label label23;
+        private Label lblFileCount;
+        private DataGridView dgvStocksByFile;
+        private Label label26;
+        private GroupBox groupBox12;
+        private Label lblListFile;
+        private Button bnListFile;
+        private Panel panel1dIn4;
+        private RadioButton rb1dIn4;
+        private RadioButton rb1dNotIn4;
+        private ComboBox cb1dList4;
+        private Panel panel1dAndOr34;
+        private RadioButton rb1dAnd34;
+        private RadioButton rb1dOr34;
+        private Panel panelStep3;
+        private GroupBox gbPradjSelect;
+        private GroupBox gbMonthlySelect;
+        private Label label27;
+        private GroupBox gbDailySelect;
+        private Label label28;
+        private Label lblMonths;
+        private Label lblDays;
+        private Label lblPradjOutput;
+        private Button bnPradjOutput;
+        private Label lblMonthlyOutput;
+        private Button bnMonthlyOutput;
+        private Label label30;
+        private TextBox tbMonthlyTo;
+        private Label label31;
+        private TextBox tbMonthlyFrom;
+        private Label lblDailyOutput;
+        private Button bnDailyOutput;
+        private Label label29;
+        private TextBox tbDailyTo;
+        private Label label24;
+        private TextBox tbDailyFrom;
+        private DataGridViewTextBoxColumn dgvTicker;
+        private DataGridViewTextBoxColumn dgvUse;
+        private DataGridViewTextBoxColumn dgvName;
+        private DataGridViewTextBoxColumn dgvBusiness;
+        private DataGridViewTextBoxColumn dgvNumber;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn4;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn5;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn6;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn7;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn8;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn9;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn10;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn11;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn12;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn13;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn14;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn15;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn16;
+        private DataGridViewTextBoxColumn dgvColStep1Use;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn18;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn19;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn20;
+        private Panel panelStep2TAQ;
+        private GroupBox groupBox11;
+        private CheckBox cb2QuoteAskPrice;
+        private CheckBox cb2QuoteHalted;
+        private CheckBox cb2QuoteBidPrice;
+        private CheckBox cb2QuoteAskSize;
+        private CheckBox cb2QuoteSequenceNum;
+        private CheckBox cb2QuoteBidSize;
+        private CheckBox cb2QuoteTime;
+        private GroupBox groupBox13;
+        private RadioButton rb2QuoteAll;
+        private RadioButton rb2QuoteNone;
+        private Label label33;
+        private GroupBox groupBox14;
+        private CheckBox cb2TradeSpecialtyCross;
+        private CheckBox cb2TradeSpecialTerms;
+        private CheckBox cb2TradeNonNet;
+        private CheckBox cb2TradeCash;
+        private CheckBox cb2TradeCancelled;
+        private CheckBox cb2TradeBuyer;
+        private CheckBox cb2TradeCancellation;
+        private CheckBox cb2TradeShares;
+        private CheckBox cb2TradeSession;
+        private CheckBox cb2TradePrice;
+        private CheckBox cb2TradeDelayedDelivery;
+        private CheckBox cb2TradeOddLot;
+        private CheckBox cb2TradeSequenceNum;
+        private CheckBox cb2TradeCorrection;
+        private CheckBox cb2TradeSeller;
+        private CheckBox cb2TradeTime;
+        private GroupBox groupBox15;
+        private RadioButton rb2TradeAll;
+        private RadioButton rb2TradeNone;
+        private Label label34;
+        private Panel panelStep3TAQ;
+        private GroupBox gbQuoteSelect;
+        private Label lblQuoteOutput;
+        private Button bnQuoteOutput;
+        private Label label36;
+        private TextBox tbQuoteTo;
+        private Label label37;
+        private TextBox tbQuoteFrom;
+        private Label label39;
+        private GroupBox gbTradeSelect;
+        private Label lblTradeOutput;
+        private Button bnTradeOutput;
+        private Label label41;
+        private TextBox tbTradeTo;
+        private Label label42;
+        private TextBox tbTradeFrom;
+        private Label lblDaysTAQ;
+        private Label label44;
+        private CheckBox cbTaqOneOutputFile;
+        private Label label32;
+
+        /// <summary>
+        /// Parallel step lists: position i of each list belongs to the same wizard step. A null
+        /// can-advance entry means Next never blocks on that step.
+        /// </summary>
+        List<Panel> panelsForWizard = new List<Panel>();
+        List<PanelInitDelegate> panelsForWizard_Init = new List<PanelInitDelegate>();
+        List<PanelCanAdvanceDelegate> panelsForWizard_CanAdvance = new List<PanelCanAdvanceDelegate>();
+
+        List<CheckBox> ckb2DailyFields = new List<CheckBox>();
+        List<CheckBox> ckb2MonthlyFields = new List<CheckBox>();
+
+        List<CheckBox> ckb2TradeFields = new List<CheckBox>();
+        List<CheckBox> ckb2QuoteFields = new List<CheckBox>();
+
+
+        /// <summary>
+        /// Sets up the trade-and-quote variant. The TAQ field and output panels take the place of
+        /// steps 2 and 3, the foreign and common filters are hidden, and column 1 (usage) of every
+        /// security grid is hidden.
+        /// </summary>
+        public frmFileWizard(string[] tickers, string[] names, string[] businesses,
+            int firstday, int lastday, string exchange,
+            ref SaveToTaqFileInfo results)
+        {
+            InitializeComponent();
+
+            isTaq = true;   // for TAQ exchanges
+            this.Text = "Save-to-File Wizard (" + exchange + " TAQ Data)";
+            gbForeignBased.Visible = gbNonCommon.Visible = false;
+
+            dgvStocksByFile.Columns["dgvColStep1Use"].Visible = !isTaq;
+            dgvStocksByBusiness.Columns[1].Visible = !isTaq;
+            dgvStocksByName.Columns[1].Visible = !isTaq;
+            dgvStocksByTicker.Columns[1].Visible = !isTaq;
+            dgvStocksByAll.Columns[1].Visible = !isTaq;
+
+            // The summary-database panels must be hidden here because ShowPanel only toggles
+            // panels registered in panelsForWizard, so these would otherwise never be hidden.
+            panelStep2.Visible = false;
+            panelStep3.Visible = false;
+
+            this.saveTaqInfo = results;
+            this.firstDay = firstday;
+            this.lastDay = lastday;
+
+            // Only these three arrays are checked. An empty tickers array gives n_tic of zero, and
+            // every filter loop then runs zero times.
+            if (tickers == null ||
+                names == null ||
+                businesses == null)
+                throw new ArgumentNullException();
+
+            s_tickers = tickers;
+            s_names = names;
+            s_businesses = businesses;
+            n_tic = tickers.Count();
+
+            // New bool arrays start all false, so no security is included until a filter marks it.
+            include_file = new bool[n_tic];
+            include_tickers = new bool[n_tic];
+            include_names = new bool[n_tic];
+            include_businesses = new bool[n_tic];
+
+            include = new bool[n_tic];
+
+
+            // The order of Add calls defines the step order: index 0 is the intro, 1 to 4 are the
+            // file, ticker, name and business filters, 5 combines them, and 6 and 7 pick TAQ
+            // fields and outputs.
+            panelsForWizard.Add(panelStep0);
+
+            panelsForWizard.Add(this.panelStep1);   // file
+            panelsForWizard.Add(this.panelStep1a);  // ticker
+            panelsForWizard.Add(this.panelStep1b);  // name
+            panelsForWizard.Add(this.panelStep1c);  // business
+            panelsForWizard.Add(this.panelStep1d);  // select securities
+
+            panelsForWizard.Add(this.panelStep2TAQ);    
+            panelsForWizard.Add(this.panelStep3TAQ);
+
+            panelsForWizard_Init.Add(new PanelInitDelegate(InitPanelStep0));
+
+            panelsForWizard_Init.Add(new PanelInitDelegate(InitPanelStep1));  // file
+            panelsForWizard_Init.Add(new PanelInitDelegate(InitPanelStep1a));
+            panelsForWizard_Init.Add(new PanelInitDelegate(InitPanelStep1b));
+            panelsForWizard_Init.Add(new PanelInitDelegate(InitPanelStep1c));
+            panelsForWizard_Init.Add(new PanelInitDelegate(InitPanelStep1d));
+
+            panelsForWizard_Init.Add(new PanelInitDelegate(InitPanelStep2TAQ));     
+            panelsForWizard_Init.Add(new PanelInitDelegate(InitPanelStep3TAQ));
+
+            // Steps 0 to 4 have no check, so Next always leaves them. Steps 5 to 7 must return
+            // true from their check before the wizard moves on or finishes.
+            panelsForWizard_CanAdvance.Add(null);
+            panelsForWizard_CanAdvance.Add(null);
+            panelsForWizard_CanAdvance.Add(null);
+            panelsForWizard_CanAdvance.Add(null);
+            panelsForWizard_CanAdvance.Add(null);
+            panelsForWizard_CanAdvance.Add(new PanelCanAdvanceDelegate(CanAdvancePanelStep1d));
+
+            panelsForWizard_CanAdvance.Add(new PanelCanAdvanceDelegate(CanAdvancePanelStep2TAQ));
+            panelsForWizard_CanAdvance.Add(new PanelCanAdvanceDelegate(CanAdvancePanelStep3TAQ));
+        }
+
+        /// <summary>
+        /// Sets up the summary-database variant, which also carries usage codes and foreign and
+        /// common flags per security, plus month bounds for monthly data. The usage, foreign and
+        /// common arrays are stored without a null check.
+        /// </summary>
+        public frmFileWizard(string[] tickers, string[] usageidx, string[] names, string[] businesses,
+            bool[] foreign, bool[] common, long firstday, long lastday, long firstmonth, long lastmonth,
+            ref SaveToFileInfo results)
+        {
+            InitializeComponent();
+
+            isTaq = false;   // for standard database
+            this.Text = "Save-to-File Wizard (Summary Database Data)";
+            gbForeignBased.Visible = gbNonCommon.Visible = true;
+
+            dgvStocksByFile.Columns["dgvColStep1Use"].Visible = !isTaq;
+            dgvStocksByBusiness.Columns[1].Visible = !isTaq;
+            dgvStocksByName.Columns[1].Visible = !isTaq;
+            dgvStocksByTicker.Columns[1].Visible = !isTaq;
+            dgvStocksByAll.Columns[1].Visible = !isTaq;
+
+            // The TAQ panels are not in this wizard's panel list, so ShowPanel would never hide
+            // them; they are hidden once here.
+            panelStep2TAQ.Visible = false;
+            panelStep3TAQ.Visible = false;
+            
+            this.saveInfo = results;
+            this.firstDay = firstday;
+            this.lastDay = lastday;
+            this.firstMonth = firstmonth;
+            this.lastMonth = lastmonth;
+
+            if (tickers == null ||
+                names == null ||
+                businesses == null)
+                throw new ArgumentNullException();
+
+            s_tickers = tickers;
+            s_usage = usageidx;
+            s_names = names;
+            s_businesses = businesses;
+            s_foreign = foreign;
+            s_common = common;
+
+            n_tic = tickers.Count();
+
+            include_file = new bool[n_tic];
+            include_tickers = new bool[n_tic];
+            include_names = new bool[n_tic];
+            include_businesses = new bool[n_tic];
+            include = new bool[n_tic];
+
+
+            // Same step order as the TAQ variant, except that indexes 6 and 7 are the
+            // daily/monthly field panel and its output panel.
+            panelsForWizard.Add(panelStep0);
+
+            panelsForWizard.Add(this.panelStep1);   // file
+            panelsForWizard.Add(this.panelStep1a);  // ticker
+            panelsForWizard.Add(this.panelStep1b);  // name
+            panelsForWizard.Add(this.panelStep1c);  // business
+            panelsForWizard.Add(this.panelStep1d);  // select securities
+            panelsForWizard.Add(this.panelStep2);
+            panelsForWizard.Add(this.panelStep3);
+
+            panelsForWizard_Init.Add(new PanelInitDelegate(InitPanelStep0));
+
+            panelsForWizard_Init.Add(new PanelInitDelegate(InitPanelStep1));
+            panelsForWizard_Init.Add(new PanelInitDelegate(InitPanelStep1a));
+            panelsForWizard_Init.Add(new PanelInitDelegate(InitPanelStep1b));
+            panelsForWizard_Init.Add(new PanelInitDelegate(InitPanelStep1c));
+            panelsForWizard_Init.Add(new PanelInitDelegate(InitPanelStep1d));
+            panelsForWizard_Init.Add(new PanelInitDelegate(InitPanelStep2));
+            panelsForWizard_Init.Add(new PanelInitDelegate(InitPanelStep3));
+
+            panelsForWizard_CanAdvance.Add(null);
+            panelsForWizard_CanAdvance.Add(null);
+            panelsForWizard_CanAdvance.Add(null);
+            panelsForWizard_CanAdvance.Add(null);
+            panelsForWizard_CanAdvance.Add(null);
+            panelsForWizard_CanAdvance.Add(new PanelCanAdvanceDelegate(CanAdvancePanelStep1d));
+
+
+            panelsForWizard_CanAdvance.Add(new PanelCanAdvanceDelegate(CanAdvancePanelStep2));
+            panelsForWizard_CanAdvance.Add(new PanelCanAdvanceDelegate(CanAdvancePanelStep3));
+        }
+
+        private void bnCancel_Click(object sender, EventArgs e)
+        {
+            this.DialogResult = DialogResult.Cancel;
+            Close();
+        }
+
+        /// <summary>
+        /// Moves forward one step. The current step is the first visible panel in the list, and its
+        /// can-advance check, if it has one, can stop the move.
+        /// </summary>
+        private void bnNext_Click(object sender, EventArgs e)
+        {
+            int idx = 0;
+
+            // find current index
+            for (idx = 0; idx < panelsForWizard.Count; idx++)
+            {
+                if (panelsForWizard[idx].Visible)
+                    break;
+            }
+
+            // check for valid input - returns false if not valid
+            if (panelsForWizard_CanAdvance[idx] != null)
+            {
+                // A false return ends the click here, leaving the current panel shown.
+                if (!panelsForWizard_CanAdvance[idx]())
+                    return;
+            }
+
+            // if at end of wizard, finish
+            if (idx == panelsForWizard.Count - 1)
+            {
+                // No return follows Close, so the code below still runs. There idx + 1 equals
+                // Count, and the bounds check keeps it from showing any panel.
+                this.DialogResult = DialogResult.OK;
+                this.Close();
+            }
+
+
+            // advance to next panel
+            idx = idx + 1;
+
+            if (idx < panelsForWizard.Count)
+            {
+                ShowPanel(panelsForWizard[idx]);
+            }
+        }
+
+        /// <summary>
+        /// Moves back one step without running any check, so input on the current step is kept but
+        /// not validated. From the first panel idx becomes -1 and nothing happens, although
+        /// ShowPanel already disables Back there.
+        /// </summary>
+        private void bnBack_Click(object sender, EventArgs e)
+        {
+            int idx = 0;
+
+            // find current index
+            for (idx = 0; idx < panelsForWizard.Count; idx++)
+            {
+                if (panelsForWizard[idx].Visible)
+                    break;
+            }
+
+            // retract to previous
+            idx = idx - 1;
+
+            if (idx >= 0)
+            {
+                ShowPanel(panelsForWizard[idx]);
+            }
+        }
+
+        /// <summary>
+        /// Forces typed lowercase letters to upper case. Only KeyPress input is converted; text set
+        /// by other means is left as it is.
+        /// </summary>
+        private void textBox_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (char.IsLower(e.KeyChar))
+            {
+                // convert lowercase to uppercase
+                e.KeyChar = char.ToUpper(e.KeyChar);
+            }
+        }
+
+        /// <summary>
+        /// Every panel's init runs once, up front and in step order, so combo selections and labels
+        /// are ready before any panel is shown. Going back later never re-initialises a step.
+        /// </summary>
+        private void frmFileWizard_Load(object sender, EventArgs e)
+        {
+            // initialize panels
+            for (int i = 0; i < panelsForWizard_Init.Count; i++)
+                panelsForWizard_Init[i]();
+
+            // show first panel
+            ShowPanel(panelsForWizard[0]);
+        }
+
+        /// <summary>
+        /// The single place that switches steps. Exactly the given panel becomes visible, which is
+        /// what bnNext_Click and bnBack_Click rely on to find the current step. Back is disabled on
+        /// the first step, and Next reads Finish on the last.
+        /// </summary>
+        private void ShowPanel(Panel showPanel)
+        {
+            // clear warnings
+            lblWarning.Text = "";
+
+            // show/hide panels
+            foreach (Panel p in panelsForWizard)
+                p.Visible = p.Equals(showPanel);
+
+            // enable/disable wizard navigation buttons
+            bnBack.Enabled = !panelsForWizard[0].Visible;
+            bnNext.Text = panelsForWizard[panelsForWizard.Count - 1].Visible ? "Finish" : "Next";
+        }
+
+
+        // Step 0 INITIALIZE *************************************************
+
+        private void InitPanelStep0()
+        {
+            // N0 formatting adds group separators and no decimals, so in an English culture 12345
+            // shows as 12,345.
+            lblStep0Securities.Text = "There are " + s_tickers.Count().ToString("N0") + " securities in the current database.";
+        }
+
+
+        // Step 1 INITIALIZE *************************************************
+
+        private void InitPanelStep1()
+        {
+        }
+
+        /// <summary>
+        /// Marks securities named in a user-chosen list file. Tokens are split on spaces, commas
+        /// and tabs, and the first token of each line is a ticker. Lines that are empty or start
+        /// with '!' or '#' are skipped, as are lines with only separators. Matches only ever set
+        /// flags, so the file adds to the current selection.
+        /// </summary>
+        private void bnListFile_Click(object sender, EventArgs e)
+        {
+            char[] separators = { ' ', ',', '\t' };
+            string str; // line read from wizard file
+            string[] strary; // array of strings in above
+            int cpr;
+            int j;
+
+            OpenFileDialog opf = new OpenFileDialog();
+            if (opf.ShowDialog() == DialogResult.OK)
+            {
+                // open file and get list of tickers desired
+                try
+                {
+                    using (StreamReader sr = new StreamReader(opf.FileName))
+                    {
+                        while((str = sr.ReadLine()) != null)
+                        {
+                            if (str.Length > 0 && str[0] != '!' && str[0] != '#')
+                            {
+                                strary = str.Split(separators, StringSplitOptions.RemoveEmptyEntries);
+                                if (strary.Length == 0)
+                                    continue;
+                                // The scan stops at the first ticker that compares greater than
+                                // the token, so it relies on s_tickers being sorted in CompareTo
+                                // order. A match does not end the loop, so equal tickers are all
+                                // checked. Example: for tickers A, B, B, C and token B, both B
+                                // rows are marked (subject to usage) and the scan stops at C.
+                                for (j = 0; j < n_tic; j++)
+                                {
+                                    // In summary mode an optional second token must equal the
+                                    // row's usage code: "XYZ 3" marks an XYZ row only if its usage
+                                    // is "3", while a bare "XYZ" marks every XYZ row. In TAQ mode
+                                    // s_usage is null, so isTaq is tested first to short-circuit
+                                    // before the array is read.
+                                    cpr = s_tickers[j].CompareTo(strary[0]);
+                                    if (cpr > 0)
+                                        break;
+                                    else if (cpr == 0)
+                                    {
+                                        // found matching ticker
+                                        // if file has a 2nd string, it is also the usage code
+                                        // check it matches
+
+                                        if (isTaq || strary.Count() < 2 || strary[1].CompareTo(s_usage[j]) == 0)
+                                            include_file[j] = true;
+                                    }
+                                }
+                            }
+                        }
+                    }
+                    // Reached only when the whole file was read, so the label changes only on
+                    // success.
+                    lblListFile.Text = opf.FileName;
+                }
+                catch (Exception err)
+                {
+                    // On a read error, rows marked before the failure stay marked and the label
+                    // keeps the previous file name.
+                    lblWarning.Text = "Could not read file: " + err.Message;
+                }
+            }
+
+            // Runs even when the file dialog is cancelled, so the grid and count are rebuilt from
+            // the current flags either way.
+            UpdateStocksByFile();
+        }
+
+        /// <summary>
+        /// Rebuilds the file step's grid from include_file, with one row per marked security in
+        /// index order. Column 4 holds the security's position j, so a row can be traced back to
+        /// the parallel arrays. c counts rows, and because the grid starts empty, each new row sits
+        /// at index c.
+        /// </summary>
+        private void UpdateStocksByFile()
+        {
+            int j;
+            int c;
+
+            c = 0;
+            // update group box 3 with file selections
+            this.dgvStocksByFile.Rows.Clear();
+            for (j = 0; j < n_tic; j++)
+            {
+                if (include_file[j])
+                {
+                    dgvStocksByFile.Rows.Add();
+                    dgvStocksByFile.Rows[c].Cells[0].Value = s_tickers[j];
+                    // The usage cell is left empty in TAQ mode, where s_usage is null and the
+                    // column is hidden.
+                    if (!isTaq)
+                        dgvStocksByFile.Rows[c].Cells[1].Value = s_usage[j];
+                    dgvStocksByFile.Rows[c].Cells[2].Value = s_names[j];
+                    dgvStocksByFile.Rows[c].Cells[3].Value = s_businesses[j];
+                    dgvStocksByFile.Rows[c].Cells[4].Value = j;  // index
+                    c++;
+                }
+            }
+
+            // update file counter
+            lblFileCount.Text = c.ToString("N0");
+
+
+            UpdateStocksAll();
+        }
+
+
+        // Step 1a INITIALIZE *************************************************
+
+        private void InitPanelStep1a()
+        {
+            // Giving both combos a selection lets the TextChanged guards below pass. Because the
+            // starts-with box is set first, its change still sees no contains selection, so only
+            // the second assignment can trigger a refresh.
+            cbTickerStartsWith.SelectedIndex = 0;
+            cbTickerContains.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// After a match mode is picked from the list, focus moves to the related text box so the
+        /// pattern can be typed straight away.
+        /// </summary>
+        private void cbTickerStartsWith_DropDownClosed(object sender, EventArgs e)
+        {
+            tbTickerStarts.Focus();
+        }
+
+        /// <summary>
+        /// Refreshes the ticker list only when both mode combos have a selection. While
+        /// SelectedIndex is still -1 during setup, the refresh is skipped.
+        /// </summary>
+        private void cbTickerStartsWith_TextChanged(object sender, EventArgs e)
+        {
+            if (cbTickerStartsWith.SelectedIndex >= 0 &&
+                cbTickerContains.SelectedIndex >= 0)
+            {
+                UpdateStocksByTicker();
+            }
+        }
+
+        private void cbTickerContains_DropDownClosed(object sender, EventArgs e)
+        {
+            tbTickerContains.Focus();
+        }
+
+        /// <summary>
+        /// Same guard as the starts-with handler, so a change in either combo refreshes the list
+        /// once both are set.
+        /// </summary>
+        private void cbTickerContains_TextChanged(object sender, EventArgs e)
+        {
+            if (cbTickerStartsWith.SelectedIndex >= 0 &&
+                cbTickerContains.SelectedIndex >= 0)
+            {
+                UpdateStocksByTicker();
+            }
+        }
+    }
+}
