@@ -1,0 +1,117 @@
+/*
+ * Test helpers: a temporary folder that also holds the local application data folder of the test
+ * process, a closer for the message boxes that error paths open, and the line writers of the TAQ
+ * file format.
+ */
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace PelraVio.Tests
+{
+    static class Helpers
+    {
+        public static readonly string DataFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
+        public static readonly string DatabaseFolder = Path.Combine(DataFolder, "db") + Path.DirectorySeparatorChar;
+
+        /// <summary>
+        /// A new empty folder, ending with a directory separator. The local application data
+        /// folder of this process is pointed at it, so the JSON lists never touch the real one.
+        /// </summary>
+        public static string NewFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "browser-tests", Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(folder);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", folder);
+            return folder;
+        }
+
+        /// <summary>
+        /// A copy of the tests' database folder, so a test may write in it.
+        /// </summary>
+        public static string CopyOfDatabase()
+        {
+            string folder = NewFolder();
+            foreach (string f in Directory.GetFiles(DatabaseFolder))
+                File.Copy(f, folder + Path.GetFileName(f));
+            return folder;
+        }
+
+        /// <summary>
+        /// Runs action on this thread and closes every message box it opens; returns their
+        /// captions.
+        /// </summary>
+        public static List<string> ClosingMessageBoxes(Action action)
+        {
+            var texts = new List<string>();
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                    {
+                        texts.Add(f.Text);
+                        f.Close();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return texts;
+        }
+
+        /// <summary>
+        /// Runs Application.DoEvents until done is true or the seconds pass.
+        /// </summary>
+        public static bool WaitFor(Func<bool> done, int seconds = 20)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            return done();
+        }
+
+        public static string DateLine(int date, string ticker, string name, string cusip, string business)
+        {
+            return string.Format("D{0}\t{1}\t{2}\t{3}\t{4}", date, ticker, name, cusip, business);
+        }
+
+        /// <summary>
+        /// Prices in thousandths.
+        /// </summary>
+        public static string Quote(long time, int seq, int bid, int ask, int bidSize, int askSize, bool halted)
+        {
+            return string.Format("Q{0:000000000000000}{1:000000000}{2:0000000}{3:0000000}{4:000}{5:000}{6}", time, seq, bid, ask, bidSize, askSize, halted ? 1 : 0);
+        }
+
+        /// <summary>
+        /// flags: odd lot, session, cancellation, cancelled, correction, delayed, cash, non net,
+        /// terms, cross, one character each.
+        /// </summary>
+        public static string Trade(long time, int seq, int price, int shares, int buyer, int seller, string flags)
+        {
+            return string.Format("T{0:000000000000000}{1:000000000}{2:0000000}{3:000000000}{4:000}{5:000}{6}", time, seq, price, shares, buyer, seller, flags);
+        }
+
+        public static void MakeArchive(string path, params (string name, string text)[] entries)
+        {
+            using (ZipArchive za = ZipFile.Open(path, ZipArchiveMode.Create))
+            {
+                foreach (var (name, text) in entries)
+                {
+                    using (StreamWriter sw = new StreamWriter(za.CreateEntry(name).Open()))
+                        sw.Write(text);
+                }
+            }
+        }
+    }
+}
