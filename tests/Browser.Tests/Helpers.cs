@@ -45,16 +45,17 @@ namespace PelraVio.Tests
 
         /// <summary>
         /// Runs action on this thread and closes every message box it opens; returns their
-        /// captions.
+        /// captions. A window still open after the seconds is closed, so no test hangs.
         /// </summary>
-        public static List<string> ClosingMessageBoxes(Action action)
+        public static List<string> ClosingMessageBoxes(Action action, int seconds = 60)
         {
             var texts = new List<string>();
+            DateTime end = DateTime.Now.AddSeconds(seconds);
             using (var timer = new Timer { Interval = 50 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox") || (DateTime.Now > end && f.Modal)).ToList())
                     {
                         texts.Add(f.Text);
                         f.Close();
@@ -100,6 +101,25 @@ namespace PelraVio.Tests
         public static string Trade(long time, int seq, int price, int shares, int buyer, int seller, string flags)
         {
             return string.Format("T{0:000000000000000}{1:000000000}{2:0000000}{3:000000000}{4:000}{5:000}{6}", time, seq, price, shares, buyer, seller, flags);
+        }
+
+        /// <summary>
+        /// A TAQ folder: ABC and XYZ over 2020-02-03 to 2020-02-05 in two archives, the last day
+        /// in the first archive.
+        /// </summary>
+        public static string MakeTaqFolder()
+        {
+            string folder = NewFolder();
+            Func<string, int, string[], (string, string)> entry = (ticker, date, lines) => (ticker + "/" + date + ".txt",
+                string.Join("\n", new[] { ticker == "ABC" ? DateLine(date, "ABC", "ABC Mining Corp", "000111AA1", "Gold mining") : DateLine(date, "XYZ", "Xyz Oil Ltd", "000999ZZ9", "Oil and gas") }.Concat(lines)));
+            MakeArchive(folder + "a.zip",
+                entry("XYZ", 20200205, new[] { Trade(100000000000000, 1, 5000, 300, 3, 4, "0C00000000") }),
+                entry("ABC", 20200205, new[] { Quote(93000000000000, 1, 10500, 10600, 2, 3, false), Trade(93100000000000, 2, 10550, 200, 1, 2, "0C00000000") }));
+            MakeArchive(folder + "b.zip",
+                entry("ABC", 20200204, new[] { Quote(93000000000000, 1, 10400, 10500, 2, 3, false), Trade(93100000000000, 2, 10450, 100, 1, 2, "0C00000000") }),
+                entry("ABC", 20200203, new[] { Quote(93000000000000, 1, 10000, 10100, 1, 2, false), Quote(93000500000000, 2, 10010, 10100, 4, 2, true), Trade(93100000000000, 3, 10050, 1500, 7, 42, "1C0100001X") }),
+                entry("XYZ", 20200203, new[] { Trade(100000000000000, 1, 4900, 100, 3, 4, "0C00000000") }));
+            return folder;
         }
 
         public static void MakeArchive(string path, params (string name, string text)[] entries)
