@@ -81,6 +81,33 @@ namespace PelraVio.Tests
             return done();
         }
 
+        /// <summary>
+        /// A private member of a window, such as a control.
+        /// </summary>
+        public static T Get<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>
+        /// Calls a private handler of a window, as a click or a key would.
+        /// </summary>
+        public static void Call(object form, string name, params object[] args)
+        {
+            form.GetType().GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, args);
+        }
+
+        /// <summary>
+        /// A main window with the tests' database opened behind the licence check.
+        /// </summary>
+        public static frmMain OpenMain(string folder)
+        {
+            var form = new frmMain();
+            form.OpenDatabaseFiles(folder);
+            Assert.True(WaitFor(() => form.databaseIsOpen));
+            return form;
+        }
+
         public static string DateLine(int date, string ticker, string name, string cusip, string business)
         {
             return string.Format("D{0}\t{1}\t{2}\t{3}\t{4}", date, ticker, name, cusip, business);
