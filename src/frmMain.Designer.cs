@@ -108,6 +108,7 @@ namespace PelraVio
             this.saveToFileToolStripMenuItem.Enabled = false;
             this.saveToFileToolStripMenuItem.Name = "saveToFileToolStripMenuItem";
             this.saveToFileToolStripMenuItem.Text = "&Save to File...";
+            this.saveToFileToolStripMenuItem.Click += new System.EventHandler(this.saveToFileToolStripMenuItem_Click);
             // 
             // installArchiveToolStripMenuItem
             // 
@@ -134,18 +135,21 @@ namespace PelraVio
             this.saveTSXToFileToolStripMenuItem.Enabled = false;
             this.saveTSXToFileToolStripMenuItem.Name = "saveTSXToFileToolStripMenuItem";
             this.saveTSXToFileToolStripMenuItem.Text = "Save TS&X to File...";
+            this.saveTSXToFileToolStripMenuItem.Click += new System.EventHandler(this.saveTSXToFileToolStripMenuItem_Click);
             // 
             // saveTSXVToFileToolStripMenuItem
             // 
             this.saveTSXVToFileToolStripMenuItem.Enabled = false;
             this.saveTSXVToFileToolStripMenuItem.Name = "saveTSXVToFileToolStripMenuItem";
             this.saveTSXVToFileToolStripMenuItem.Text = "Save TSX&V to File...";
+            this.saveTSXVToFileToolStripMenuItem.Click += new System.EventHandler(this.saveTSXVToFileToolStripMenuItem_Click);
             // 
             // stopToolStripMenuItem
             // 
             this.stopToolStripMenuItem.Enabled = false;
             this.stopToolStripMenuItem.Name = "stopToolStripMenuItem";
             this.stopToolStripMenuItem.Text = "St&op";
+            this.stopToolStripMenuItem.Click += new System.EventHandler(this.stopToolStripMenuItem_Click);
             // 
             // lblDatabase
             // 

@@ -3,12 +3,16 @@
  * calendars, dictionary and data (from the binary cache Data.bin when that is newer than the data
  * file), and the TAQ indexes of its TSX and TSXV subfolders. It shows the current company of the
  * dictionary in the Daily or Monthly view, and moves through the dictionary and the calendars
- * with the paging, Home/End and arrow keys. Open, Close, Read and Stop all go through DoCommand.
+ * with the paging, Home/End and arrow keys, and the day's trades and quotes in the TSX and TSXV TAQ
+ * views. Save to File opens the wizard and then the export window, for the summary database or
+ * for a TAQ index. Open, Close, Read and Stop all go through DoCommand; Stop cancels the running
+ * background work through the window's CancellationTokenSource.
  */
 using System;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Serilog;
 
@@ -44,6 +48,14 @@ namespace PelraVio
         /// The name of the binary cache of the database, beside the data file.
         /// </summary>
         private const string CacheFile = "Data.bin";
+        /// <summary>
+        /// Cancels the running background work.
+        /// </summary>
+        private CancellationTokenSource cts = new CancellationTokenSource();
+        /// <summary>
+        /// The TAQ read whose report may fill the grid; an earlier one's report is dropped.
+        /// </summary>
+        private TAQ taqRead = null;
 
         public frmMain()
         {
@@ -99,6 +111,7 @@ namespace PelraVio
                     ReadSecurity();
                     break;
                 case Command.Stop:
+                    cts.Cancel();
                     break;
                 default:
                     Log.Warning("Unknown command {Command}", command);
@@ -192,7 +205,9 @@ namespace PelraVio
         {
             databaseIsOpen = true;
             UserName = licensee.LicensedTo;
-            closeDatabaseToolStripMenuItem.Enabled = true;
+            closeDatabaseToolStripMenuItem.Enabled = saveToFileToolStripMenuItem.Enabled = true;
+            saveTSXToFileToolStripMenuItem.Enabled = TSXIndex != null;
+            saveTSXVToFileToolStripMenuItem.Enabled = TSXVIndex != null;
             tsslDatabase.Text = string.Format("{0}: {1:N0} securities, {2:0000-00-00} to {3:0000-00-00}", database.DatabaseName, database.Count_Securities, daily_calendar.Earliest, daily_calendar.Latest);
             tsslStatus.Text = "";
             tbDate.Text = daily_calendar.Latest.ToString();
@@ -215,7 +230,8 @@ namespace PelraVio
             lblName.Text = lblBusiness.Text = lblCUSIP.Text = lblUsage.Text = lblDates.Text = "";
             tbTicker.Text = tbDate.Text = "";
             tsslDatabase.Text = tsslStatus.Text = "";
-            closeDatabaseToolStripMenuItem.Enabled = false;
+            closeDatabaseToolStripMenuItem.Enabled = saveToFileToolStripMenuItem.Enabled = false;
+            saveTSXToFileToolStripMenuItem.Enabled = saveTSXVToFileToolStripMenuItem.Enabled = false;
             databaseIsOpen = false;
         }
 
@@ -275,6 +291,108 @@ namespace PelraVio
                     database_monthly_item m = database.Get_Monthly_Data(security, j + 1, (int)monthly_calendar.GetRelative(security.StartMonth + j).MonthEnd);
                     dgvData.Rows.Add((long)m.Date, m.ClosingPrice, m.MonthlyReturn, m.EPS, m.Beta, m.Transactions, m.Volume, m.SharesOutstanding);
                 }
+            }
+            else
+            {
+                ReadTaq(rbTSX.Checked ? TSXIndex : TSXVIndex);
+            }
+        }
+
+        /// <summary>
+        /// Reads the current ticker's trades and quotes on the day in the date box, on a Task; the
+        /// read's final report fills the grid.
+        /// </summary>
+        private void ReadTaq(Indices.MasterIndex index)
+        {
+            taqRead = null;
+            if (index == null)
+            {
+                tsslStatus.Text = "No TAQ data are loaded for this exchange.";
+                return;
+            }
+            long date = CurrentDate();
+            Indices.TNBItem tnb = index.TNB.FirstOrDefault(t => index.TickerIndex.Value[t.Ticker] == current.Ticker);
+            Indices.MasterIndexItem record = tnb == null ? null : tnb.Records.Select(index.GetRecord).FirstOrDefault(r => r.Date == date);
+            if (record == null)
+            {
+                tsslStatus.Text = string.Format("No {0} TAQ data for {1} on {2:0000-00-00}.", index.Exchange, current.Ticker, date);
+                return;
+            }
+
+            TAQ taq = taqRead = new TAQ(index.TaqDirectory + record.Archive, record.File, index.Exchange);
+            tsslStatus.Text = "Reading " + record.File + "...";
+            stopToolStripMenuItem.Enabled = true;
+            IProgress<TAQProgressEventArgs> progress = new Progress<TAQProgressEventArgs>(e =>
+            {
+                if (taq != taqRead)
+                    return;
+                stopToolStripMenuItem.Enabled = false;
+                if (e.IsCanceled)
+                {
+                    tsslStatus.Text = "Reading " + e.File + " was stopped.";
+                    return;
+                }
+                for (int c = 0; c < 18; c++)
+                    dgvData.Columns.Add(string.Format("C{0:00}", c), string.Format("C{0:00}", c));
+                foreach (TAQ_Item i in taq.Records)
+                    dgvData.Rows.Add(i.C00, i.C01, i.C02, i.C03, i.C04, i.C05, i.C06, i.C07, i.C08, i.C09, i.C10, i.C11, i.C12, i.C13, i.C14, i.C15, i.C16, i.C17);
+                tsslStatus.Text = string.Format("{0:N0} {1} TAQ records of {2} on {3:0000-00-00}.", taq.Records.Count, e.Exchange, current.Ticker, date);
+            });
+            CancellationToken token = NewToken();
+            Task.Run(() => taq.Read(progress, token));
+        }
+
+        /// <summary>
+        /// A token for new background work; Stop cancels it.
+        /// </summary>
+        private CancellationToken NewToken()
+        {
+            if (cts.IsCancellationRequested)
+                cts = new CancellationTokenSource();
+            return cts.Token;
+        }
+
+        /// <summary>
+        /// The wizard for the summary database, then its export.
+        /// </summary>
+        private void SaveToFile()
+        {
+            int n = database.Count_Securities;
+            database_item[] securities = Enumerable.Range(0, n).Select(database.Get_Security).ToArray();
+            string[] tickers = securities.Select(s => s.Ticker).ToArray();
+            string[] usage = securities.Select(s => s.UsageIdx.ToString()).ToArray();
+            SaveToFileInfo info = new SaveToFileInfo(n);
+            using (frmFileWizard wizard = new frmFileWizard(tickers, usage, securities.Select(s => s.Name).ToArray(), securities.Select(s => s.NatureOfBusiness).ToArray(),
+                securities.Select(s => s.IsForeign).ToArray(), securities.Select(s => s.IsCommon).ToArray(),
+                daily_calendar.Earliest, daily_calendar.Latest, monthly_calendar.Earliest, monthly_calendar.Latest, ref info))
+            {
+                if (wizard.ShowDialog() != DialogResult.OK)
+                    return;
+            }
+            // frmSaving names the k-th included security with entry k-1.
+            using (frmSaving saving = new frmSaving(database, info, tickers.Where((t, i) => info.Include[i]).ToArray(), usage.Where((u, i) => info.Include[i]).ToArray(), daily_calendar, monthly_calendar))
+            {
+                saving.ShowDialog();
+            }
+        }
+
+        /// <summary>
+        /// The wizard for a TAQ index, then its export.
+        /// </summary>
+        private void SaveTaqToFile(Indices.MasterIndex index)
+        {
+            Indices.MasterIndexItem[] first = index.TNB.Select(t => index.GetRecord(t.Records[0])).ToArray();
+            int[] dates = index.TNB.SelectMany(t => t.Records).Select(k => index.GetRecord(k).Date).ToArray();
+            SaveToTaqFileInfo info = new SaveToTaqFileInfo(index.TNB.Count);
+            using (frmFileWizard wizard = new frmFileWizard(index.TNB.Select(t => index.TickerIndex.Value[t.Ticker]).ToArray(), first.Select(r => r.Name).ToArray(), first.Select(r => r.Business).ToArray(),
+                dates.Min(), dates.Max(), index.Exchange, ref info))
+            {
+                if (wizard.ShowDialog() != DialogResult.OK)
+                    return;
+            }
+            using (frmSaving saving = new frmSaving(index, info))
+            {
+                saving.ShowDialog();
             }
         }
 
@@ -442,6 +560,8 @@ namespace PelraVio
             tbDate.Text = date.ToString();
             if (rbDaily.Checked)
                 SelectDateRow();
+            else if (!rbMonthly.Checked)
+                DoCommand(Command.ReadSecurity);
         }
 
         private void rbView_CheckedChanged(object sender, EventArgs e)
@@ -482,6 +602,26 @@ namespace PelraVio
         /// <summary>
         /// Once the window is shown, closes the splash that Program started.
         /// </summary>
+        private void saveToFileToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SaveToFile();
+        }
+
+        private void saveTSXToFileToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SaveTaqToFile(TSXIndex);
+        }
+
+        private void saveTSXVToFileToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SaveTaqToFile(TSXVIndex);
+        }
+
+        private void stopToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            DoCommand(Command.Stop);
+        }
+
         private void frmMain_Shown(object sender, EventArgs e)
         {
             frmSetup splash = WaitForSplash();

@@ -45,9 +45,10 @@ namespace PelraVio.Tests
 
         /// <summary>
         /// Runs action on this thread and closes every message box it opens; returns their
-        /// captions. A window still open after the seconds is closed, so no test hangs.
+        /// captions. A wizard, once shown, is handed to wizard, which makes the choices a person
+        /// would. A window still open after the seconds is closed, so no test hangs.
         /// </summary>
-        public static List<string> ClosingMessageBoxes(Action action, int seconds = 60)
+        public static List<string> ClosingMessageBoxes(Action action, Action<frmFileWizard> wizard = null, int seconds = 60)
         {
             var texts = new List<string>();
             DateTime end = DateTime.Now.AddSeconds(seconds);
@@ -55,6 +56,8 @@ namespace PelraVio.Tests
             {
                 timer.Tick += (s, e) =>
                 {
+                    foreach (frmFileWizard w in Application.OpenForms.OfType<frmFileWizard>().Where(w => w.Visible && wizard != null).ToList())
+                        wizard(w);
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox") || (DateTime.Now > end && f.Modal)).ToList())
                     {
                         texts.Add(f.Text);
@@ -128,6 +131,17 @@ namespace PelraVio.Tests
         public static string Trade(long time, int seq, int price, int shares, int buyer, int seller, string flags)
         {
             return string.Format("T{0:000000000000000}{1:000000000}{2:0000000}{3:000000000}{4:000}{5:000}{6}", time, seq, price, shares, buyer, seller, flags);
+        }
+
+        /// <summary>
+        /// A copy of the tests' database folder with the TAQ folder as its TSX subfolder.
+        /// </summary>
+        public static string CopyOfDatabaseWithTaq()
+        {
+            string taq = MakeTaqFolder();
+            string folder = CopyOfDatabase();
+            Directory.Move(taq, folder + "TSX");
+            return folder;
         }
 
         /// <summary>
