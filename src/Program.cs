@@ -49,6 +49,13 @@ namespace PelraVio
             // starts. CatchException routes UI-thread exceptions to the handler attached above.
             Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
             AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(CurrentDomain_UnhandledException);
+
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            // Mono's WinForms sends every window's posts (Progress reports, await continuations) to
+            // the thread that built the first control, so the main thread builds it before the
+            // splash thread starts; they then keep arriving once the splash has closed.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             
             // A second STA thread with its own message loop keeps the splash form responsive while
             // the main form is built. SplashScreen stays null until that thread has constructed
@@ -57,8 +64,6 @@ namespace PelraVio
             SplashThread.SetApartmentState(ApartmentState.STA);
             SplashThread.Start();
 
-            Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(MainScreen = new frmMain());
         }
         

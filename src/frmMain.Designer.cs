@@ -57,6 +57,11 @@ namespace PelraVio
             this.lblUsage = new System.Windows.Forms.Label();
             this.lblDates = new System.Windows.Forms.Label();
             this.dgvData = new System.Windows.Forms.DataGridView();
+            this.dgvInstalls = new System.Windows.Forms.DataGridView();
+            this.pName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.pCloud = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.pLocal = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.pProgress = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.tsslDatabase = new System.Windows.Forms.ToolStripStatusLabel();
             this.tsslStatus = new System.Windows.Forms.ToolStripStatusLabel();
@@ -65,6 +70,7 @@ namespace PelraVio
             this.tsslErrors = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuStrip1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvData)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvInstalls)).BeginInit();
             this.statusStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -112,9 +118,9 @@ namespace PelraVio
             // 
             // installArchiveToolStripMenuItem
             // 
-            this.installArchiveToolStripMenuItem.Enabled = false;
             this.installArchiveToolStripMenuItem.Name = "installArchiveToolStripMenuItem";
             this.installArchiveToolStripMenuItem.Text = "&Install Archive...";
+            this.installArchiveToolStripMenuItem.Click += new System.EventHandler(this.installArchiveToolStripMenuItem_Click);
             // 
             // exitToolStripMenuItem
             // 
@@ -312,8 +318,51 @@ namespace PelraVio
             this.dgvData.ReadOnly = true;
             this.dgvData.RowHeadersVisible = false;
             this.dgvData.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgvData.Size = new System.Drawing.Size(860, 400);
+            this.dgvData.Size = new System.Drawing.Size(860, 330);
             this.dgvData.TabIndex = 10;
+            // 
+            // dgvInstalls
+            // 
+            this.dgvInstalls.AllowUserToAddRows = false;
+            this.dgvInstalls.AllowUserToDeleteRows = false;
+            this.dgvInstalls.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.dgvInstalls.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvInstalls.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.pName,
+            this.pCloud,
+            this.pLocal,
+            this.pProgress});
+            this.dgvInstalls.Location = new System.Drawing.Point(12, 470);
+            this.dgvInstalls.Name = "dgvInstalls";
+            this.dgvInstalls.ReadOnly = true;
+            this.dgvInstalls.RowHeadersVisible = false;
+            this.dgvInstalls.Size = new System.Drawing.Size(860, 160);
+            this.dgvInstalls.TabIndex = 12;
+            // 
+            // pName
+            // 
+            this.pName.HeaderText = "Archive";
+            this.pName.Name = "pName";
+            this.pName.Width = 150;
+            // 
+            // pCloud
+            // 
+            this.pCloud.HeaderText = "From";
+            this.pCloud.Name = "pCloud";
+            this.pCloud.Width = 250;
+            // 
+            // pLocal
+            // 
+            this.pLocal.HeaderText = "Installed in";
+            this.pLocal.Name = "pLocal";
+            this.pLocal.Width = 250;
+            // 
+            // pProgress
+            // 
+            this.pProgress.HeaderText = "Progress";
+            this.pProgress.Name = "pProgress";
+            this.pProgress.Width = 200;
             // 
             // statusStrip1
             // 
@@ -361,6 +410,7 @@ namespace PelraVio
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(884, 661);
             this.Controls.Add(this.statusStrip1);
+            this.Controls.Add(this.dgvInstalls);
             this.Controls.Add(this.dgvData);
             this.Controls.Add(this.lblDates);
             this.Controls.Add(this.lblUsage);
@@ -389,6 +439,7 @@ namespace PelraVio
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvData)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvInstalls)).EndInit();
             this.statusStrip1.ResumeLayout(false);
             this.statusStrip1.PerformLayout();
             this.ResumeLayout(false);
@@ -426,6 +477,11 @@ namespace PelraVio
         private System.Windows.Forms.Label lblUsage;
         private System.Windows.Forms.Label lblDates;
         private System.Windows.Forms.DataGridView dgvData;
+        private System.Windows.Forms.DataGridView dgvInstalls;
+        private System.Windows.Forms.DataGridViewTextBoxColumn pName;
+        private System.Windows.Forms.DataGridViewTextBoxColumn pCloud;
+        private System.Windows.Forms.DataGridViewTextBoxColumn pLocal;
+        private System.Windows.Forms.DataGridViewTextBoxColumn pProgress;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel tsslDatabase;
         private System.Windows.Forms.ToolStripStatusLabel tsslStatus;

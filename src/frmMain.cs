@@ -6,10 +6,16 @@
  * with the paging, Home/End and arrow keys, and the day's trades and quotes in the TSX and TSXV TAQ
  * views. Save to File opens the wizard and then the export window, for the summary database or
  * for a TAQ index. Open, Close, Read and Stop all go through DoCommand; Stop cancels the running
- * background work through the window's CancellationTokenSource.
+ * background work through the window's CancellationTokenSource. Install Archive posts a pending
+ * action and extracts a .zip archive into the database folder with Zip, keeping the replaced files
+ * in a backup folder, and records the installed archive with its revision; an install posted while
+ * that folder's database is open, and any still pending at start, runs at the next start, with its
+ * progress on the splash.
  */
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -68,6 +74,13 @@ namespace PelraVio
             UserName = licensee.LicensedTo;
             tsslWarnings.Text = Program.Warnings.ToString("N0");
             tsslErrors.Text = Program.Errors.ToString("N0");
+            foreach (DownloadedFile f in DownloadedFile.LoadJSON())
+                dgvInstalls.Rows.Add(f.Name, f.CloudPath, f.LocalPath, Installed(f));
+        }
+
+        private static string Installed(DownloadedFile f)
+        {
+            return string.Format("Installed {0:yyyy-MM-dd}, revision {1}", f.DownloadDate, f.Revision);
         }
 
         /// <summary>
@@ -119,13 +132,17 @@ namespace PelraVio
             }
         }
 
+        private static string WithSeparator(string folder)
+        {
+            return folder.EndsWith(Path.DirectorySeparatorChar.ToString()) || folder.EndsWith("\\") ? folder : folder + Path.DirectorySeparatorChar;
+        }
+
         /// <summary>
         /// Checks the folder's files and the licence, then opens the database.
         /// </summary>
         private void OpenDatabase(string folder)
         {
-            if (!folder.EndsWith(Path.DirectorySeparatorChar.ToString()) && !folder.EndsWith("\\"))
-                folder += Path.DirectorySeparatorChar;
+            folder = WithSeparator(folder);
 
             string missing = string.Join("\n", Enumerable.Range(0, RequiredDatabaseFiles.Count).Select(RequiredDatabaseFiles.Get).Where(f => !File.Exists(folder + f)));
             if (missing.Length > 0)
@@ -600,8 +617,139 @@ namespace PelraVio
         }
 
         /// <summary>
-        /// Once the window is shown, closes the splash that Program started.
+        /// Posts the install of an archive into a folder; it runs at once, unless the database of
+        /// that folder is open.
         /// </summary>
+        private Task InstallArchive(string source, string folder)
+        {
+            folder = WithSeparator(folder);
+            List<PendingAction> actions = PendingAction.LoadJSON();
+            PendingAction action = new PendingAction { ToDo = PendingAction.BrowserAction.InstallDatabase, Source = source, Destination = folder, PostedDate = DateTime.Now, Status = PendingAction.PendingStatus.Pending };
+            actions.Add(action);
+            PendingAction.SaveJSON(actions);
+
+            if (databaseIsOpen && Path.GetFullPath(database.DatabaseDirectory) == Path.GetFullPath(folder))
+            {
+                RevisionPending = true;
+                tsslNotification.Image = Properties.Resources.NotificationBold;
+                tsslNotification.Text = Path.GetFileName(source) + " is installed at the next start.";
+                return Task.CompletedTask;
+            }
+            return RunInstall(actions, action, null);
+        }
+
+        /// <summary>
+        /// Extracts the action's archive into its destination, on a Task, with its own row in the
+        /// installs grid and its progress on the splash when one is given; then saves the action's
+        /// status, and on completion the installed archive's record.
+        /// </summary>
+        private async Task RunInstall(List<PendingAction> actions, PendingAction action, frmSetup splash)
+        {
+            string name = Path.GetFileName(action.Source);
+            UpgradingSoftware = true;
+            stopToolStripMenuItem.Enabled = true;
+            DataGridViewRow row = dgvInstalls.Rows[dgvInstalls.Rows.Add(name, action.Source, action.Destination, "")];
+            IProgress<ProcessZipArchiveEventArgs> progress = new Progress<ProcessZipArchiveEventArgs>(e =>
+            {
+                DataGridViewRow r = (DataGridViewRow)e.Data;
+                r.Tag = string.Format("{0:N0}: {1}", e.FilesDone, e.ArchivedFileName);
+                r.Cells["pProgress"].Value = r.Tag;
+                if (splash != null)
+                {
+                    splash.SetProgress(e.FilesDone);
+                    splash.SetProgressText(e.ArchivedFileName);
+                }
+            });
+            IProgress<UnzipZippedFileEventArgs> processProgress = new Progress<UnzipZippedFileEventArgs>(e =>
+            {
+                DataGridViewRow r = (DataGridViewRow)e.Data;
+                r.Cells["pProgress"].Value = r.Tag + " " + e.PercentDone + "%";
+            });
+
+            CancellationToken token = NewToken();
+            try
+            {
+                if (splash != null)
+                {
+                    splash.SetSubtitle("Installing " + name);
+                    using (ZipArchive za = ZipFile.OpenRead(action.Source))
+                        splash.SetProgressMax(za.Entries.Count);
+                    splash.SetProgress(0);
+                    splash.ShowProgress(true);
+                    splash.ShowProgressText(true);
+                }
+                await Task.Run(() => Zip.ProcessZipArchive(new FileInfo(action.Source), (entry, p, d, ct) => Zip.UnzipZippedFile(entry, action.Destination, null, p, d, ct),
+                    RewindFile, progress, processProgress, row, token));
+                if (token.IsCancellationRequested)
+                {
+                    action.Status = PendingAction.PendingStatus.Paused;
+                    row.Cells["pProgress"].Value = "Stopped";
+                }
+                else
+                {
+                    action.Status = PendingAction.PendingStatus.Complete;
+                    action.CompleteDate = DateTime.Now;
+                    List<DownloadedFile> files = DownloadedFile.LoadJSON();
+                    int? k = DownloadedFile.ContainsFile(name, files);
+                    DownloadedFile installed = k.HasValue ? files[k.Value] : new DownloadedFile();
+                    installed.Revision = k.HasValue ? installed.Revision + 1 : 1;
+                    if (!k.HasValue)
+                        files.Add(installed);
+                    installed.Name = name;
+                    installed.CloudPath = action.Source;
+                    installed.LocalPath = action.Destination;
+                    installed.DownloadDate = DateTime.Now;
+                    DownloadedFile.SaveJSON(files);
+                    row.Cells["pProgress"].Value = Installed(installed);
+                }
+            }
+            catch (Exception e)
+            {
+                Log.Error(e, "Installing {Archive} into {Folder}", action.Source, action.Destination);
+                action.Status = PendingAction.PendingStatus.Error;
+                row.Cells["pProgress"].Value = "Error: " + e.Message;
+            }
+            PendingAction.SaveJSON(actions);
+            UpgradingSoftware = false;
+            stopToolStripMenuItem.Enabled = false;
+        }
+
+        /// <summary>
+        /// Moves the backup copy back over the original.
+        /// </summary>
+        private static void RewindFile(string restored, string backup)
+        {
+            if (File.Exists(restored))
+                File.Delete(restored);
+            File.Move(backup, restored);
+        }
+
+        /// <summary>
+        /// Runs each install that is still pending, one after another.
+        /// </summary>
+        private async Task RunPendingInstalls(frmSetup splash)
+        {
+            List<PendingAction> actions = PendingAction.LoadJSON();
+            int start = 0;
+            int? k;
+            while ((k = PendingAction.ContainsAction(PendingAction.BrowserAction.InstallDatabase, actions.GetRange(start, actions.Count - start))) != null)
+            {
+                PendingAction action = actions[start + k.Value];
+                start += k.Value + 1;
+                if (action.Status == PendingAction.PendingStatus.Pending)
+                    await RunInstall(actions, action, splash);
+            }
+        }
+
+        private void installArchiveToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog ofd = new OpenFileDialog { Filter = "Zip archives (*.zip)|*.zip" })
+            {
+                if (ofd.ShowDialog() == DialogResult.OK)
+                    InstallArchive(ofd.FileName, tbDatabase.Text.Trim());
+            }
+        }
+
         private void saveToFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SaveToFile();
@@ -622,9 +770,16 @@ namespace PelraVio
             DoCommand(Command.Stop);
         }
 
-        private void frmMain_Shown(object sender, EventArgs e)
+        /// <summary>
+        /// Once the window is shown, runs the pending installs, before the window is used, and
+        /// closes the splash that Program started.
+        /// </summary>
+        private async void frmMain_Shown(object sender, EventArgs e)
         {
             frmSetup splash = WaitForSplash();
+            Enabled = false;
+            await RunPendingInstalls(splash);
+            Enabled = true;
             if (splash != null)
                 splash.KillMe();
             justStarted = false;

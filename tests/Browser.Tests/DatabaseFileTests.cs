@@ -18,53 +18,62 @@ namespace PelraVio.Tests
         [Fact]
         public void ReadGivesTheSecuritiesAndTheirRecords()
         {
-            DatabaseFile database = Read(Helpers.DatabaseFolder);
-            Assert.Equal("Test Summary Database", database.DatabaseName);
-            Assert.Equal(4, database.Count_Securities);
-            Assert.Equal(3, database.N_Common);
+            Helpers.Ui(() =>
+            {
+                DatabaseFile database = Read(Helpers.DatabaseFolder);
+                Assert.Equal("Test Summary Database", database.DatabaseName);
+                Assert.Equal(4, database.Count_Securities);
+                Assert.Equal(3, database.N_Common);
 
-            database_item abc = database.Get_Security(0);
-            Assert.Equal(new object[] { "ABC", 1u, "ABC Mining Corp", "Gold mining", "000111AA1", false, true, 3, 4, 2, 2, 1 },
-                new object[] { abc.Ticker, abc.UsageIdx, abc.Name, abc.NatureOfBusiness, abc.CUSIP, abc.IsForeign, abc.IsCommon, abc.StartDay, abc.NumberOfDays, abc.StartMonth, abc.NumberOfMonths, abc.NumberOfPriceAdjustments });
-            database_item ghi = database.Last_Security();
-            Assert.True(ghi.IsForeign);
-            Assert.False(ghi.IsCommon);
+                database_item abc = database.Get_Security(0);
+                Assert.Equal(new object[] { "ABC", 1u, "ABC Mining Corp", "Gold mining", "000111AA1", false, true, 3, 4, 2, 2, 1 },
+                    new object[] { abc.Ticker, abc.UsageIdx, abc.Name, abc.NatureOfBusiness, abc.CUSIP, abc.IsForeign, abc.IsCommon, abc.StartDay, abc.NumberOfDays, abc.StartMonth, abc.NumberOfMonths, abc.NumberOfPriceAdjustments });
+                database_item ghi = database.Last_Security();
+                Assert.True(ghi.IsForeign);
+                Assert.False(ghi.IsCommon);
 
-            database_daily_item day = database.Get_Daily_Data(abc, 2, 20200204);
-            Assert.Equal(new object[] { 20200204, 11.0, 11.01, 11.07, 0.02, 101L, 10001L, 51L, 21L },
-                new object[] { day.Date, day.OpeningPrice, day.OpeningBid, day.Low, day.DailyReturn, day.Transactions, day.Volume, day.Quotes, day.QuoteChanges });
-            database_monthly_item month = database.Get_Monthly_Data(abc, 2, 20200228);
-            Assert.Equal(new object[] { 20200228, 11.5, 0.04, 2.25, 1.0, 2001L, 300001L, 5000001L },
-                new object[] { month.Date, month.ClosingPrice, month.MonthlyReturn, month.EPS, month.Beta, month.Transactions, month.Volume, month.SharesOutstanding });
-            database_pradj_item pradj = database.Get_PriceAdjustment_Data(database.Get_Security(2), 2);
-            Assert.Equal(new object[] { 20200228, 0.5, 1, 1, 2 }, new object[] { pradj.ExDate, pradj.Dividend, pradj.F1, pradj.F2, pradj.F3 });
+                database_daily_item day = database.Get_Daily_Data(abc, 2, 20200204);
+                Assert.Equal(new object[] { 20200204, 11.0, 11.01, 11.07, 0.02, 101L, 10001L, 51L, 21L },
+                    new object[] { day.Date, day.OpeningPrice, day.OpeningBid, day.Low, day.DailyReturn, day.Transactions, day.Volume, day.Quotes, day.QuoteChanges });
+                database_monthly_item month = database.Get_Monthly_Data(abc, 2, 20200228);
+                Assert.Equal(new object[] { 20200228, 11.5, 0.04, 2.25, 1.0, 2001L, 300001L, 5000001L },
+                    new object[] { month.Date, month.ClosingPrice, month.MonthlyReturn, month.EPS, month.Beta, month.Transactions, month.Volume, month.SharesOutstanding });
+                database_pradj_item pradj = database.Get_PriceAdjustment_Data(database.Get_Security(2), 2);
+                Assert.Equal(new object[] { 20200228, 0.5, 1, 1, 2 }, new object[] { pradj.ExDate, pradj.Dividend, pradj.F1, pradj.F2, pradj.F3 });
+            });
         }
 
         [Fact]
         public void ReadShiftsTheColumnsOfTheWideFormat()
         {
-            DatabaseFile database = Read(Path.Combine(Helpers.DataFolder, "wide") + Path.DirectorySeparatorChar);
-            Assert.Equal((byte)'W', database.DatabaseFormat);
-            database_item abc = database.Get_Security(0);
-            Assert.Equal(new object[] { "ABC", 1u, "ABC Mining Corp", "Gold mining", "000111AA1", true, 4 },
-                new object[] { abc.Ticker, abc.UsageIdx, abc.Name, abc.NatureOfBusiness, abc.CUSIP, abc.IsCommon, abc.NumberOfDays });
-            Assert.Equal(10.03, database.Get_Daily_Data(abc, 1, 20200203).ClosingPrice);
+            Helpers.Ui(() =>
+            {
+                DatabaseFile database = Read(Path.Combine(Helpers.DataFolder, "wide") + Path.DirectorySeparatorChar);
+                Assert.Equal((byte)'W', database.DatabaseFormat);
+                database_item abc = database.Get_Security(0);
+                Assert.Equal(new object[] { "ABC", 1u, "ABC Mining Corp", "Gold mining", "000111AA1", true, 4 },
+                    new object[] { abc.Ticker, abc.UsageIdx, abc.Name, abc.NatureOfBusiness, abc.CUSIP, abc.IsCommon, abc.NumberOfDays });
+                Assert.Equal(10.03, database.Get_Daily_Data(abc, 1, 20200203).ClosingPrice);
+            });
         }
 
         [Fact]
         public void TheBinaryCacheReadsTheSameValues()
         {
-            string folder = Helpers.CopyOfDatabase();
-            DatabaseFile database = Read(folder);
-            DatabaseFile.BinarySerialize(database, folder + RequiredDatabaseFiles.DataFile);
-            database.Reset();
+            Helpers.Ui(() =>
+            {
+                string folder = Helpers.CopyOfDatabase();
+                DatabaseFile database = Read(folder);
+                DatabaseFile.BinarySerialize(database, folder + RequiredDatabaseFiles.DataFile);
+                database.Reset();
 
-            DatabaseFile cached = DatabaseFile.BinaryDeserialize(folder + "Data.bin");
-            cached.Open_Stream(folder);
-            Assert.Equal(4, cached.Count_Securities);
-            database_item def = cached.Get_Security(2);
-            Assert.Equal("DEF", def.Ticker);
-            Assert.Equal(35.0, cached.Get_Daily_Data(def, 6, 20200302).OpeningPrice);
+                DatabaseFile cached = DatabaseFile.BinaryDeserialize(folder + "Data.bin");
+                cached.Open_Stream(folder);
+                Assert.Equal(4, cached.Count_Securities);
+                database_item def = cached.Get_Security(2);
+                Assert.Equal("DEF", def.Ticker);
+                Assert.Equal(35.0, cached.Get_Daily_Data(def, 6, 20200302).OpeningPrice);
+            });
         }
     }
 }

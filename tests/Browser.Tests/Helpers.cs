@@ -70,6 +70,53 @@ namespace PelraVio.Tests
             return texts;
         }
 
+        static readonly System.Collections.Concurrent.BlockingCollection<Action> uiWork = new System.Collections.Concurrent.BlockingCollection<Action>();
+
+        /// <summary>
+        /// Starts the one thread that all window tests share, before any test makes a control.
+        /// Mono's WinForms marshals every post (Progress, await, BackgroundWorker) to the thread
+        /// that made its first control, so the tests that wait for such posts run, and pump, there.
+        /// </summary>
+        static Helpers()
+        {
+            using (var ready = new System.Threading.ManualResetEventSlim())
+            {
+                var thread = new System.Threading.Thread(() =>
+                {
+                    bool posted = false;
+                    new WindowsFormsSynchronizationContext().Post(_ => posted = true, null);
+                    while (!posted)
+                        Application.DoEvents();
+                    ready.Set();
+                    foreach (Action work in uiWork.GetConsumingEnumerable())
+                        work();
+                }) { IsBackground = true };
+                thread.SetApartmentState(System.Threading.ApartmentState.STA);
+                thread.Start();
+                ready.Wait();
+            }
+        }
+
+        /// <summary>
+        /// Runs body on the window tests' thread.
+        /// </summary>
+        public static void Ui(Action body)
+        {
+            Exception failure = null;
+            using (var done = new System.Threading.ManualResetEventSlim())
+            {
+                uiWork.Add(() =>
+                {
+                    try { body(); }
+                    catch (Exception e) { failure = e; }
+                    finally { done.Set(); }
+                });
+                done.Wait();
+            }
+            if (failure != null)
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
+        }
+
         /// <summary>
         /// Runs Application.DoEvents until done is true or the seconds pass.
         /// </summary>
@@ -95,9 +142,9 @@ namespace PelraVio.Tests
         /// <summary>
         /// Calls a private handler of a window, as a click or a key would.
         /// </summary>
-        public static void Call(object form, string name, params object[] args)
+        public static object Call(object form, string name, params object[] args)
         {
-            form.GetType().GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, args);
+            return form.GetType().GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, args);
         }
 
         /// <summary>

@@ -10,73 +10,82 @@ namespace PelraVio.Tests
         [Fact]
         public void SaveToFileExportsTheSecuritiesChosenInTheWizard()
         {
-            string folder = Helpers.CopyOfDatabase();
-            using (frmMain form = Helpers.OpenMain(folder))
+            Helpers.Ui(() =>
             {
-                Assert.True(Helpers.Get<ToolStripMenuItem>(form, "saveToFileToolStripMenuItem").Enabled);
-                Assert.False(Helpers.Get<ToolStripMenuItem>(form, "saveTSXToFileToolStripMenuItem").Enabled);
-                Assert.Empty(Helpers.ClosingMessageBoxes(() => Helpers.Call(form, "SaveToFile"), wizard =>
+                string folder = Helpers.CopyOfDatabase();
+                using (frmMain form = Helpers.OpenMain(folder))
                 {
-                    var info = Helpers.Get<SaveToFileInfo>(wizard, "saveInfo");
-                    Assert.Equal(4, info.Include.Length);
-                    info.SetInclude(new[] { false, false, true, true });
-                    info.DailyOutput = true;
-                    info.DailyFile = folder + "daily.csv";
-                    info.DailyFrom = 20200302;
-                    info.SetDailyFields(Enumerable.Range(0, 13).Select(i => i == 3).ToArray());
-                    wizard.DialogResult = DialogResult.OK;
-                }));
-            }
-            Assert.Equal(new[] { "Ticker,Usage,CUSIP,Date,CPrice", "DEF,0,000222BB2,20200302,35.03", "GHI,0,G00333CC3,20200302,44.03" }, File.ReadAllLines(folder + "daily.csv"));
+                    Assert.True(Helpers.Get<ToolStripMenuItem>(form, "saveToFileToolStripMenuItem").Enabled);
+                    Assert.False(Helpers.Get<ToolStripMenuItem>(form, "saveTSXToFileToolStripMenuItem").Enabled);
+                    Assert.Empty(Helpers.ClosingMessageBoxes(() => Helpers.Call(form, "SaveToFile"), wizard =>
+                    {
+                        var info = Helpers.Get<SaveToFileInfo>(wizard, "saveInfo");
+                        Assert.Equal(4, info.Include.Length);
+                        info.SetInclude(new[] { false, false, true, true });
+                        info.DailyOutput = true;
+                        info.DailyFile = folder + "daily.csv";
+                        info.DailyFrom = 20200302;
+                        info.SetDailyFields(Enumerable.Range(0, 13).Select(i => i == 3).ToArray());
+                        wizard.DialogResult = DialogResult.OK;
+                    }));
+                }
+                Assert.Equal(new[] { "Ticker,Usage,CUSIP,Date,CPrice", "DEF,0,000222BB2,20200302,35.03", "GHI,0,G00333CC3,20200302,44.03" }, File.ReadAllLines(folder + "daily.csv"));
+            });
         }
 
         [Fact]
         public void SaveTsxToFileExportsTheTickersChosenInTheWizard()
         {
-            string folder = Helpers.CopyOfDatabaseWithTaq();
-            using (frmMain form = Helpers.OpenMain(folder))
+            Helpers.Ui(() =>
             {
-                Assert.True(Helpers.Get<ToolStripMenuItem>(form, "saveTSXToFileToolStripMenuItem").Enabled);
-                Assert.False(Helpers.Get<ToolStripMenuItem>(form, "saveTSXVToFileToolStripMenuItem").Enabled);
-                Assert.Empty(Helpers.ClosingMessageBoxes(() => Helpers.Call(form, "SaveTaqToFile", form.TSXIndex), wizard =>
+                string folder = Helpers.CopyOfDatabaseWithTaq();
+                using (frmMain form = Helpers.OpenMain(folder))
                 {
-                    Assert.Equal("Save-to-File Wizard (TSX TAQ Data)", wizard.Text);
-                    var info = Helpers.Get<SaveToTaqFileInfo>(wizard, "saveTaqInfo");
-                    info.SetInclude(new[] { false, true });
-                    info.TradeOutput = true;
-                    info.TradeFile = folder + "trades.csv";
-                    info.TradeFrom = 20200203;
-                    info.TradeTo = 20200205;
-                    info.SetTradeFields(Enumerable.Range(0, 16).Select(i => i == 2).ToArray());
-                    wizard.DialogResult = DialogResult.OK;
-                }));
-            }
-            Assert.Equal(new[] { "#Ticker,Date,Price", "XYZ,20200203,4.900", "XYZ,20200205,5.000" }, File.ReadAllLines(folder + "trades.csv"));
-            Assert.Equal(new[] { "XYZ\tXyz Oil Ltd\tOil and gas\t000999ZZ9\t2020-02-03\t2020-02-05" }, File.ReadAllLines(folder + "trades.lst"));
+                    Assert.True(Helpers.Get<ToolStripMenuItem>(form, "saveTSXToFileToolStripMenuItem").Enabled);
+                    Assert.False(Helpers.Get<ToolStripMenuItem>(form, "saveTSXVToFileToolStripMenuItem").Enabled);
+                    Assert.Empty(Helpers.ClosingMessageBoxes(() => Helpers.Call(form, "SaveTaqToFile", form.TSXIndex), wizard =>
+                    {
+                        Assert.Equal("Save-to-File Wizard (TSX TAQ Data)", wizard.Text);
+                        var info = Helpers.Get<SaveToTaqFileInfo>(wizard, "saveTaqInfo");
+                        info.SetInclude(new[] { false, true });
+                        info.TradeOutput = true;
+                        info.TradeFile = folder + "trades.csv";
+                        info.TradeFrom = 20200203;
+                        info.TradeTo = 20200205;
+                        info.SetTradeFields(Enumerable.Range(0, 16).Select(i => i == 2).ToArray());
+                        wizard.DialogResult = DialogResult.OK;
+                    }));
+                }
+                Assert.Equal(new[] { "#Ticker,Date,Price", "XYZ,20200203,4.900", "XYZ,20200205,5.000" }, File.ReadAllLines(folder + "trades.csv"));
+                Assert.Equal(new[] { "XYZ\tXyz Oil Ltd\tOil and gas\t000999ZZ9\t2020-02-03\t2020-02-05" }, File.ReadAllLines(folder + "trades.lst"));
+            });
         }
 
         [Fact]
         public void TheTaqViewsReadTheDayOfTheDateBox()
         {
-            using (frmMain form = Helpers.OpenMain(Helpers.CopyOfDatabaseWithTaq()))
+            Helpers.Ui(() =>
             {
-                var grid = Helpers.Get<DataGridView>(form, "dgvData");
-                var status = Helpers.Get<ToolStripStatusLabel>(form, "tsslStatus");
-                Helpers.Get<TextBox>(form, "tbDate").Text = "20200203";
-                Helpers.Get<RadioButton>(form, "rbTSX").Checked = true;
-                Assert.True(Helpers.WaitFor(() => grid.Rows.Count > 0));
-                Assert.Equal(new[] { "Q", "Q", "T" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["C00"].Value));
-                Assert.Equal(new[] { "T", "9:31:00.000000000", "3", "$10.050", "1,500", "007", "042" }, Enumerable.Range(0, 7).Select(c => grid.Rows[2].Cells[c].Value));
-                Assert.Equal(18, grid.Columns.Count);
+                using (frmMain form = Helpers.OpenMain(Helpers.CopyOfDatabaseWithTaq()))
+                {
+                    var grid = Helpers.Get<DataGridView>(form, "dgvData");
+                    var status = Helpers.Get<ToolStripStatusLabel>(form, "tsslStatus");
+                    Helpers.Get<TextBox>(form, "tbDate").Text = "20200203";
+                    Helpers.Get<RadioButton>(form, "rbTSX").Checked = true;
+                    Assert.True(Helpers.WaitFor(() => grid.Rows.Count > 0));
+                    Assert.Equal(new[] { "Q", "Q", "T" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["C00"].Value));
+                    Assert.Equal(new[] { "T", "9:31:00.000000000", "3", "$10.050", "1,500", "007", "042" }, Enumerable.Range(0, 7).Select(c => grid.Rows[2].Cells[c].Value));
+                    Assert.Equal(18, grid.Columns.Count);
 
-                Helpers.Call(form, "tbDate_KeyDown", null, new KeyEventArgs(Keys.End));
-                Assert.Equal(0, grid.Rows.Count);
-                Assert.Equal("No TSX TAQ data for ABC on 2020-03-02.", status.Text);
+                    Helpers.Call(form, "tbDate_KeyDown", null, new KeyEventArgs(Keys.End));
+                    Assert.Equal(0, grid.Rows.Count);
+                    Assert.Equal("No TSX TAQ data for ABC on 2020-03-02.", status.Text);
 
-                Helpers.Get<RadioButton>(form, "rbTSXV").Checked = true;
-                Assert.Equal(0, grid.Rows.Count);
-                Assert.Equal("No TAQ data are loaded for this exchange.", status.Text);
-            }
+                    Helpers.Get<RadioButton>(form, "rbTSXV").Checked = true;
+                    Assert.Equal(0, grid.Rows.Count);
+                    Assert.Equal("No TAQ data are loaded for this exchange.", status.Text);
+                }
+            });
         }
     }
 }
