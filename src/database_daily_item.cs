@@ -17,9 +17,7 @@ namespace PelraVio
       Ticker = ticker;
       Date = date;
 
-      stream.BaseStream.Seek((dailyRecord + day - 1) * database_item.RecordLength, SeekOrigin.Begin);
-      stream.DiscardBufferedData();
-      string line = stream.ReadLine();
+      string line = database_item.ReadRecord(stream, dailyRecord + day - 1);
 
       OpeningPrice = Convert.ToDouble(line.Substring(0, 9));
       OpeningBid = Convert.ToDouble(line.Substring(9, 9));

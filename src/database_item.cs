@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 
 namespace PelraVio
 {
@@ -37,6 +38,16 @@ namespace PelraVio
     #endregion
 
     #region Methods
+    /// <summary>
+    /// Reads record n of the data file, seeking past the stream's buffer.
+    /// </summary>
+    public static string ReadRecord(StreamReader stream, long n)
+    {
+      stream.BaseStream.Seek(n * RecordLength, SeekOrigin.Begin);
+      stream.DiscardBufferedData();
+      return stream.ReadLine();
+    }
+
     /// <summary>
     /// The items keep no shared state, so there is nothing to restart.
     /// </summary>

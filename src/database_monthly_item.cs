@@ -18,9 +18,7 @@ namespace PelraVio
       Ticker = ticker;
       Date = date;
 
-      stream.BaseStream.Seek((monthlyRecord + month - 1) * database_item.RecordLength, SeekOrigin.Begin);
-      stream.DiscardBufferedData();
-      string line = stream.ReadLine();
+      string line = database_item.ReadRecord(stream, monthlyRecord + month - 1);
 
       ClosingPrice = Convert.ToDouble(line.Substring(0, 9));
       MonthlyReturn = Convert.ToDouble(line.Substring(9, 10));

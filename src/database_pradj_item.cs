@@ -16,9 +16,7 @@ namespace PelraVio
     {
       Ticker = ticker;
 
-      stream.BaseStream.Seek((pradjRecord + n - 1) * database_item.RecordLength, SeekOrigin.Begin);
-      stream.DiscardBufferedData();
-      string line = stream.ReadLine();
+      string line = database_item.ReadRecord(stream, pradjRecord + n - 1);
 
       ExDate = Convert.ToInt32(line.Substring(0, 8));
       Dividend = Convert.ToDouble(line.Substring(8, 9));

@@ -30,6 +30,22 @@ namespace PelraVio.Tests
         }
 
         [Fact]
+        public void OpenRefusesAFolderWithoutAllTheDatabaseFiles()
+        {
+            Helpers.Ui(() =>
+            {
+                using (var form = new frmMain())
+                {
+                    Helpers.Get<TextBox>(form, "tbDatabase").Text = Helpers.CopyOfDatabase();
+                    Assert.Equal(new[] { "Open Database" }, Helpers.ClosingMessageBoxes(() => Helpers.Call(form, "tbDatabase_KeyDown", null, new KeyEventArgs(Keys.Enter))));
+                    Assert.False(form.LicenseValidated);
+                    Assert.False(form.databaseIsOpen);
+                    Assert.False(form.database.IsInitialized);
+                }
+            });
+        }
+
+        [Fact]
         public void OpenReadsTheDatabaseWritesTheCacheAndTakesItTheSecondTime()
         {
             Helpers.Ui(() =>

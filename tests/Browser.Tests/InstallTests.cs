@@ -77,6 +77,25 @@ namespace PelraVio.Tests
         }
 
         [Fact]
+        public void AnInstallIntoTheOpenDatabaseWaitsForTheNextStart()
+        {
+            Helpers.Ui(() =>
+            {
+                string folder = Helpers.CopyOfDatabase();
+                Helpers.MakeArchive(folder + "data.zip", ("Diction.dat", "new"));
+                using (frmMain form = Helpers.OpenMain(folder))
+                {
+                    Task install = (Task)Helpers.Call(form, "InstallArchive", folder + "data.zip", folder);
+                    Assert.True(install.IsCompleted);
+                    Assert.True(form.RevisionPending);
+                    Assert.Equal("data.zip is installed at the next start.", Helpers.Get<ToolStripStatusLabel>(form, "tsslNotification").Text);
+                }
+                Assert.Equal(PendingAction.PendingStatus.Pending, Assert.Single(PendingAction.LoadJSON()).Status);
+                Assert.NotEqual("new", File.ReadAllText(folder + "Diction.dat"));
+            });
+        }
+
+        [Fact]
         public void APendingInstallRunsAtStartWithItsProgressOnTheSplash()
         {
             Helpers.Ui(() =>
