@@ -328,11 +328,12 @@ namespace PelraVio
                 return;
             }
             long date = CurrentDate();
-            Indices.TNBItem tnb = index.TNB.FirstOrDefault(t => index.TickerIndex.Value[t.Ticker] == current.Ticker);
+            string ticker = current.Ticker;
+            Indices.TNBItem tnb = index.TNB.FirstOrDefault(t => index.TickerIndex.Value[t.Ticker] == ticker);
             Indices.MasterIndexItem record = tnb == null ? null : tnb.Records.Select(index.GetRecord).FirstOrDefault(r => r.Date == date);
             if (record == null)
             {
-                tsslStatus.Text = string.Format("No {0} TAQ data for {1} on {2:0000-00-00}.", index.Exchange, current.Ticker, date);
+                tsslStatus.Text = string.Format("No {0} TAQ data for {1} on {2:0000-00-00}.", index.Exchange, ticker, date);
                 return;
             }
 
@@ -353,7 +354,7 @@ namespace PelraVio
                     dgvData.Columns.Add(string.Format("C{0:00}", c), string.Format("C{0:00}", c));
                 foreach (TAQ_Item i in taq.Records)
                     dgvData.Rows.Add(i.C00, i.C01, i.C02, i.C03, i.C04, i.C05, i.C06, i.C07, i.C08, i.C09, i.C10, i.C11, i.C12, i.C13, i.C14, i.C15, i.C16, i.C17);
-                tsslStatus.Text = string.Format("{0:N0} {1} TAQ records of {2} on {3:0000-00-00}.", taq.Records.Count, e.Exchange, current.Ticker, date);
+                tsslStatus.Text = string.Format("{0:N0} {1} TAQ records of {2} on {3:0000-00-00}.", taq.Records.Count, e.Exchange, ticker, date);
             });
             CancellationToken token = NewToken();
             Task.Run(() => taq.Read(progress, token));
