@@ -59,10 +59,15 @@ namespace PelraVio
             
             // A second STA thread with its own message loop keeps the splash form responsive while
             // the main form is built. SplashScreen stays null until that thread has constructed
-            // the form.
+            // the form. Libgdiplus measures and draws text through Pango, which two threads may
+            // not use at once, so the main form is built only after the splash has its handle and
+            // has drawn itself once on its own thread.
             SplashThread = new Thread(() => Application.Run(SplashScreen = new frmSetup("Welcome to the ZENDAVIK Browser\n\nStarting browser\none moment, please...")));
             SplashThread.SetApartmentState(ApartmentState.STA);
             SplashThread.Start();
+            while (SplashScreen == null || !SplashScreen.IsHandleCreated)
+                Thread.Sleep(10);
+            SplashScreen.Invoke(new MethodInvoker(SplashScreen.Update));
 
             Application.Run(MainScreen = new frmMain());
         }
