@@ -174,9 +174,12 @@ namespace PelraVio
         {
             Log.Information("Opening the database in {Folder}", folder);
             tbDatabase.Text = folder;
-            daily_calendar.Read(folder + RequiredDatabaseFiles.DailyCalendar);
-            monthly_calendar.Read(folder + RequiredDatabaseFiles.MonthlyCalendar);
-            dictionary.Read(folder + RequiredDatabaseFiles.Dictionary);
+            // Each read has told the user why when it gives 0; the open stops there, as Close.
+            if (daily_calendar.Read(folder + RequiredDatabaseFiles.DailyCalendar) == 0 || monthly_calendar.Read(folder + RequiredDatabaseFiles.MonthlyCalendar) == 0 || dictionary.Read(folder + RequiredDatabaseFiles.Dictionary) == 0)
+            {
+                CloseDatabase();
+                return;
+            }
             databaseIsReadOnly = !CanWrite(folder);
             TSXIndex = Directory.Exists(folder + "TSX") ? new Indices.MasterIndex(folder + "TSX", "TSX") : null;
             TSXVIndex = Directory.Exists(folder + "TSXV") ? new Indices.MasterIndex(folder + "TSXV", "TSXV") : null;

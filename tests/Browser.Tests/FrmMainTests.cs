@@ -66,6 +66,16 @@ namespace PelraVio.Tests
                     Assert.True(form.databaseIsOpen);
                     Assert.NotSame(first, form.database);
                     Assert.Equal(4, form.database.Count_Securities);
+
+                    string broken = Helpers.CopyOfDatabase();
+                    string[] lines = File.ReadAllLines(broken + "Daily.idx");
+                    lines[1] = lines[1].Substring(0, 20);
+                    File.WriteAllLines(broken + "Daily.idx", lines);
+                    Assert.Equal(new[] { "Daily Calendar Line: 1" }, Helpers.ClosingMessageBoxes(() => form.OpenDatabaseFiles(broken)));
+                    Assert.False(form.databaseIsOpen);
+                    Assert.False(form.database.IsInitialized);
+                    Assert.Equal(0, form.dictionary.Count_DictionaryLines);
+                    Assert.False(Helpers.Get<ToolStripMenuItem>(form, "saveToFileToolStripMenuItem").Enabled);
                 }
             });
         }
