@@ -786,6 +786,7 @@ namespace PelraVio
             this.cbTickerContains.TabIndex = 6;
             this.cbTickerContains.DropDownClosed += new System.EventHandler(this.cbTickerContains_DropDownClosed);
             this.cbTickerContains.TextChanged += new System.EventHandler(this.cbTickerContains_TextChanged);
+            this.cbTickerContains.SelectedIndexChanged += new System.EventHandler(this.cbTickerContains_TextChanged);
             // 
             // cbTickerStartsWith
             // 
@@ -801,6 +802,7 @@ namespace PelraVio
             this.cbTickerStartsWith.TabIndex = 5;
             this.cbTickerStartsWith.DropDownClosed += new System.EventHandler(this.cbTickerStartsWith_DropDownClosed);
             this.cbTickerStartsWith.TextChanged += new System.EventHandler(this.cbTickerStartsWith_TextChanged);
+            this.cbTickerStartsWith.SelectedIndexChanged += new System.EventHandler(this.cbTickerStartsWith_TextChanged);
             // 
             // rbTickerOr
             // 
@@ -1102,6 +1104,7 @@ namespace PelraVio
             this.cbNameContains.TabIndex = 6;
             this.cbNameContains.DropDownClosed += new System.EventHandler(this.cbNameContains_DropDownClosed);
             this.cbNameContains.TextChanged += new System.EventHandler(this.cbNameContains_TextChanged);
+            this.cbNameContains.SelectedIndexChanged += new System.EventHandler(this.cbNameContains_TextChanged);
             // 
             // cbNameStartsWith
             // 
@@ -1117,6 +1120,7 @@ namespace PelraVio
             this.cbNameStartsWith.TabIndex = 5;
             this.cbNameStartsWith.DropDownClosed += new System.EventHandler(this.cbNameStartsWith_DropDownClosed);
             this.cbNameStartsWith.TextChanged += new System.EventHandler(this.cbNameStartsWith_TextChanged);
+            this.cbNameStartsWith.SelectedIndexChanged += new System.EventHandler(this.cbNameStartsWith_TextChanged);
             // 
             // rbNameOr
             // 
@@ -1323,6 +1327,7 @@ namespace PelraVio
             this.cbBusinessContains.TabIndex = 6;
             this.cbBusinessContains.DropDownClosed += new System.EventHandler(this.cbBusinessContains_DropDownClosed);
             this.cbBusinessContains.TextChanged += new System.EventHandler(this.cbBusinessContains_TextChanged);
+            this.cbBusinessContains.SelectedIndexChanged += new System.EventHandler(this.cbBusinessContains_TextChanged);
             // 
             // cbBusinessStartsWith
             // 
@@ -1338,6 +1343,7 @@ namespace PelraVio
             this.cbBusinessStartsWith.TabIndex = 5;
             this.cbBusinessStartsWith.DropDownClosed += new System.EventHandler(this.cbBusinessStartsWith_DropDownClosed);
             this.cbBusinessStartsWith.TextChanged += new System.EventHandler(this.cbBusinessStartsWith_TextChanged);
+            this.cbBusinessStartsWith.SelectedIndexChanged += new System.EventHandler(this.cbBusinessStartsWith_TextChanged);
             // 
             // rbBusinessOr
             // 
@@ -1703,6 +1709,7 @@ namespace PelraVio
             this.cb1dList4.Size = new System.Drawing.Size(115, 21);
             this.cb1dList4.TabIndex = 19;
             this.cb1dList4.TextChanged += new System.EventHandler(this.cb1dList4_TextChanged);
+            this.cb1dList4.SelectedIndexChanged += new System.EventHandler(this.cb1dList4_TextChanged);
             // 
             // panel1dIn3
             // 
@@ -1797,6 +1804,7 @@ namespace PelraVio
             this.cb1dList3.Size = new System.Drawing.Size(115, 21);
             this.cb1dList3.TabIndex = 15;
             this.cb1dList3.TextChanged += new System.EventHandler(this.cb1dList3_TextChanged);
+            this.cb1dList3.SelectedIndexChanged += new System.EventHandler(this.cb1dList3_TextChanged);
             // 
             // panel1dIn2
             // 
@@ -1852,6 +1860,7 @@ namespace PelraVio
             this.cb1dList2.Size = new System.Drawing.Size(115, 21);
             this.cb1dList2.TabIndex = 12;
             this.cb1dList2.TextChanged += new System.EventHandler(this.cb1dList2_TextChanged);
+            this.cb1dList2.SelectedIndexChanged += new System.EventHandler(this.cb1dList2_TextChanged);
             // 
             // panel1dAndOr23
             // 
@@ -1947,6 +1956,7 @@ namespace PelraVio
             this.cb1dList1.Size = new System.Drawing.Size(115, 21);
             this.cb1dList1.TabIndex = 5;
             this.cb1dList1.TextChanged += new System.EventHandler(this.cb1dList1_TextChanged);
+            this.cb1dList1.SelectedIndexChanged += new System.EventHandler(this.cb1dList1_TextChanged);
             // 
             // panel1dAndOr12
             // 

@@ -34,6 +34,31 @@ namespace PelraVio.Tests
         }
 
         [Fact]
+        public void ChoosingAListInTheCombineStepShowsItsSecurities()
+        {
+            Helpers.Ui(() =>
+            {
+                string[] tickers = null, offered = null;
+                string count = null;
+                using (frmMain form = Helpers.OpenMain(Helpers.CopyOfDatabase()))
+                {
+                    Assert.Empty(Helpers.ClosingMessageBoxes(() => Helpers.Call(form, "SaveToFile"), wizard =>
+                    {
+                        Helpers.Get<TextBox>(wizard, "tbTickerStarts").Text = "D";
+                        Helpers.Get<ComboBox>(wizard, "cb1dList1").SelectedItem = "Ticker";
+                        tickers = Helpers.Get<DataGridView>(wizard, "dgvStocksByAll").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value as string).ToArray();
+                        count = Helpers.Get<Label>(wizard, "lblSelectedCount").Text;
+                        offered = Helpers.Get<ComboBox>(wizard, "cb1dList2").Items.Cast<string>().ToArray();
+                        wizard.DialogResult = DialogResult.Cancel;
+                    }));
+                }
+                Assert.Equal(new[] { "DEF" }, tickers);
+                Assert.Equal("1", count);
+                Assert.Equal(new[] { "", "Files", "Name", "Business" }, offered);
+            });
+        }
+
+        [Fact]
         public void SaveTsxToFileExportsTheTickersChosenInTheWizard()
         {
             Helpers.Ui(() =>
