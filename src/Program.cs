@@ -65,9 +65,7 @@ namespace PelraVio
             SplashThread = new Thread(() => Application.Run(SplashScreen = new frmSetup("Welcome to the ZENDAVIK Browser\n\nStarting browser\none moment, please...")));
             SplashThread.SetApartmentState(ApartmentState.STA);
             SplashThread.Start();
-            while (SplashScreen == null || !SplashScreen.IsHandleCreated)
-                Thread.Sleep(10);
-            SplashScreen.Invoke(new MethodInvoker(SplashScreen.Update));
+            frmMain.WaitForSplash().Invoke(new MethodInvoker(SplashScreen.Update));
 
             Application.Run(MainScreen = new frmMain());
         }

@@ -792,7 +792,7 @@ namespace PelraVio
         /// <summary>
         /// The splash, once its thread has built it; null when Program started none.
         /// </summary>
-        private static frmSetup WaitForSplash()
+        internal static frmSetup WaitForSplash()
         {
             if (Program.SplashThread == null)
                 return null;
