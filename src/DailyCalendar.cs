@@ -30,9 +30,9 @@ namespace PelraVio
   [Serializable] public class DailyCalendar
   {
     #region Variables
-    static        int     count_days = 0;
-    static        long    earliest  = 0;
-    static        long    latest    = 0;
+    int          count_days        = 0;
+    long         earliest          = 0;
+    long         latest            = 0;
     bool         isInitialized     = false;
     string       filename          = null;
     List<daily_calendar_item> days = new List<daily_calendar_item>();

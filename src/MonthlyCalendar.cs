@@ -2,10 +2,9 @@
  * Loads a fixed-width text file of monthly market records into monthly_calendar_item objects,
  * sorts them by month-end date and lets callers walk through or search them. Read parses each line
  * and validates every field through the item's property setters; on any error it shows a message,
- * clears everything and returns 0. The count and the earliest and latest dates are static, so
- * every MonthlyCalendar instance shares them, while the list, the file name and the cursor belong
- * to each instance. Next, Previous, Get, First, Last and Find all move the cursor current_line,
- * whereas GetRelative reads by position without moving it.
+ * clears everything and returns 0. The count, the earliest and latest dates, the list, the file
+ * name and the cursor belong to each instance. Next, Previous, Get, First, Last and Find all move
+ * the cursor current_line, whereas GetRelative reads by position without moving it.
  */
 using System;
 using System.Collections.Generic;
@@ -17,21 +16,19 @@ namespace PelraVio
     public class MonthlyCalendar
     {
         /// <summary>
-        /// Static, so a Read or Reset on any instance changes this value for all of them. Count
-        /// hides it only while this instance is uninitialized.
+        /// Count hides it while this instance is uninitialized.
         /// </summary>
-        private static int count_months = 0;
+        private int count_months = 0;
         /// <summary>
         /// Length of a record line with a 7-character date field. Lines two characters longer carry
         /// a 9-character date and shift every later field right by 2.
         /// </summary>
         private const int line_length = 357;
         /// <summary>
-        /// Static like count_months and set only by a successful Read; Reset leaves earliest and
-        /// latest as they were.
+        /// Set only by a successful Read; Reset leaves earliest and latest as they were.
         /// </summary>
-        private static long earliest = 0;
-        private static long latest = 0;
+        private long earliest = 0;
+        private long latest = 0;
 
         private bool isInitialized = false;
         private string filename;
@@ -306,8 +303,7 @@ namespace PelraVio
         {
             get
             {
-                // Reports 0 for an uninitialized instance even though the shared count may hold
-                // another instance's total.
+                // Reports 0 for an uninitialized instance.
                 if (!isInitialized) return 0;
                 return count_months;
             }

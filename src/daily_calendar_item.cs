@@ -146,7 +146,7 @@ namespace PelraVio
     /// <returns></returns>
     public int CompareTo(object b)
     {
-      if (b is daily_calendar_item)
+      if (b == null || b is daily_calendar_item)
       {
         daily_calendar_item secondItem;
         if (b == null)

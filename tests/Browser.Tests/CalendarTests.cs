@@ -20,6 +20,9 @@ namespace PelraVio.Tests
             Assert.Equal(0.0035, day.ZENDAVIKValueWeightedOver2, 6);
             Assert.Equal(20200204, calendar.Find(20200205).Date);
             Assert.Equal(20200228, calendar.Next().Date);
+
+            new DailyCalendar().Reset();
+            Assert.Equal(6, calendar.Count);
         }
 
         [Fact]
@@ -33,6 +36,9 @@ namespace PelraVio.Tests
             Assert.Equal(23.0, month.GetSubIndex_TotalReturnIndex(3));
             Assert.Equal(0.0011, month.GoC30DayReturn, 6);
             Assert.Equal(20200228, calendar.Find(20200315).MonthEnd);
+
+            new MonthlyCalendar().Reset();
+            Assert.Equal(3, calendar.Count);
         }
 
         [Fact]
