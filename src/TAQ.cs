@@ -85,6 +85,7 @@ namespace PelraVio
             // read and decode existing data file (if any)
             this.Records.Clear();
             this.IsComplete = false;
+            this.IsCanceled = false;
             // When cancellation comes before any file work, the flag is set and the method returns
             // without a progress report. This differs from cancellation during reading, which does
             // send one.
@@ -130,6 +131,7 @@ namespace PelraVio
                             }
                         }
                     }
+                    this.IsComplete = true;
                 }
                 catch (OperationCanceledException)
                 {

@@ -41,6 +41,7 @@ namespace PelraVio.Tests
             Assert.Equal(new[] { "Q", "T" }, taq.Records.ConvertAll(r => r.C00));
             Assert.Equal("3", taq.Records[1].C17);
             Assert.Single(reports);
+            Assert.True(taq.IsComplete);
             Assert.True(reports[0].IsComplete);
             Assert.False(reports[0].IsCanceled);
 
