@@ -4,8 +4,8 @@
  * copy into a fresh backup folder, then passes the entry to a ProcessFile delegate. Both the
  * archive level and the file level report through IProgress with the caller's data object
  * attached, and both watch the same CancellationToken. On cancellation the archive loop passes
- * each moved file to RewindFile and deletes the backup folder. GetPathWithin keeps every computed
- * path inside its base folder.
+ * each moved file to RewindFile and deletes the backup folder; with no RewindFile the backup folder
+ * stays. GetPathWithin keeps every computed path inside its base folder.
  */
 using Serilog;
 using System;
@@ -150,7 +150,7 @@ namespace PelraVio
                 {
 
                     // Pairs are replayed in move order; when rewindFile is null nothing is
-                    // restored.
+                    // restored, and the backup folder is kept below.
                     foreach ((string source, string target) in movedist)
                     {
                         if (rewindFile != null)
@@ -159,7 +159,7 @@ namespace PelraVio
                         }
                     }
                     // delete the backup directory now that we've moved everything back.
-                    if (Directory.Exists(backupPath))
+                    if (rewindFile != null && Directory.Exists(backupPath))
                     {
                         // The recursive delete removes whatever is still in the backup folder,
                         // including any file that rewindFile did not move back.
@@ -238,7 +238,9 @@ namespace PelraVio
             }
             try// to unzip the file to the local directory
             {// open a BinaryReader for the archived file, and a BinaryWriter to write the file to disk
-                // FileMode.Create truncates any file already at extractPath.
+                // FileMode.Create truncates any file already at extractPath, whose folder is made
+                // first when the archive holds no entry of its own for it.
+                Directory.CreateDirectory(Path.GetDirectoryName(extractPath));
                 using (BinaryReader r = new BinaryReader(f.Open()))
                 using (BinaryWriter w = new BinaryWriter(File.Open(extractPath, FileMode.Create)))
                 {

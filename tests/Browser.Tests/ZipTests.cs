@@ -27,7 +27,7 @@ namespace PelraVio.Tests
             string local = folder + "local" + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(local);
             File.WriteAllText(local + "a.txt", "old a");
-            Helpers.MakeArchive(folder + "new.zip", ("a.txt", "new a"), ("sub/", ""), ("sub/b.txt", "new b"));
+            Helpers.MakeArchive(folder + "new.zip", ("a.txt", "new a"), ("sub/", ""), ("sub/b.txt", "new b"), ("other/c.txt", "new c"));
 
             using (var grid = new DataGridView())
             {
@@ -37,6 +37,7 @@ namespace PelraVio.Tests
 
             Assert.Equal("new a", File.ReadAllText(local + "a.txt"));
             Assert.Equal("new b", File.ReadAllText(Path.Combine(local, "sub", "b.txt")));
+            Assert.Equal("new c", File.ReadAllText(Path.Combine(local, "other", "c.txt")));
             string backup = Assert.Single(Directory.GetDirectories(local, "Backup_*"));
             Assert.Equal("old a", File.ReadAllText(Path.Combine(backup, "a.txt")));
         }
@@ -50,20 +51,22 @@ namespace PelraVio.Tests
             File.WriteAllText(local + "a.txt", "old a");
             Helpers.MakeArchive(folder + "new.zip", ("a.txt", "new a"), ("b.txt", "new b"));
 
-            var cts = new CancellationTokenSource();
-            using (var grid = new DataGridView())
+            foreach (Zip.RewindFile rewind in new Zip.RewindFile[] { Rewind, null })
             {
-                Zip.ProcessZipArchive(new FileInfo(folder + "new.zip"), (e, p, d, ct) =>
+                var cts = new CancellationTokenSource();
+                using (var grid = new DataGridView())
                 {
-                    string done = Zip.UnzipZippedFile(e, local, null, p, d, ct);
-                    cts.Cancel();
-                    return done;
-                }, Rewind, null, null, Row(grid, local), cts.Token);
+                    Zip.ProcessZipArchive(new FileInfo(folder + "new.zip"), (e, p, d, ct) =>
+                    {
+                        string done = Zip.UnzipZippedFile(e, local, null, p, d, ct);
+                        cts.Cancel();
+                        return done;
+                    }, rewind, null, null, Row(grid, local), cts.Token);
+                }
             }
 
-            Assert.Equal("old a", File.ReadAllText(local + "a.txt"));
+            Assert.Equal("old a", File.ReadAllText(Path.Combine(Assert.Single(Directory.GetDirectories(local)), "a.txt")));
             Assert.False(File.Exists(local + "b.txt"));
-            Assert.Empty(Directory.GetDirectories(local));
         }
     }
 }
