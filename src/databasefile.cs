@@ -127,7 +127,7 @@ namespace PelraVio
           database_item.Reset();
           while ((line = input.ReadLine()) != null)
           {
-            if (line.Length > 99)       // CT, SP, CF or RC I column
+            if (line.Length > 99 + fmt_adj) // CT, SP, CF or RC I column
               hasBoth = true;           // Not going to see the G and R columns yet, this is really only for reference here.
 
             database_item i = new database_item();
@@ -136,7 +136,7 @@ namespace PelraVio
             i.HeaderRecord = Convert.ToInt64(line.Substring(10 + fmt_adj, 10)) - 1;
             i.Name = line.Substring(21 + fmt_adj, 46).Trim();
             i.NatureOfBusiness = line.Substring(67 + fmt_adj, 25).Trim();
-            i.IsCommon = (hasBoth && line[99 + fmt_adj] == 'C') || (!hasBoth && header_contains_common_in_name) ? true : false;
+            i.IsCommon = (hasBoth && line.Length > 99 + fmt_adj && line[99 + fmt_adj] == 'C') || (!hasBoth && header_contains_common_in_name) ? true : false;
             if (i.IsCommon)
               nCommon++;
             else
@@ -210,6 +210,13 @@ namespace PelraVio
     #region Events
     private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
+      if (e.Error != null)
+      {
+        MessageBox.Show("The Data file could not be read.\n\n" + e.Error.Message);
+        Reset();
+        return;
+      }
+
       tickers_lock.AcquireWriterLock(10000);
       tickers.Sort();
       tickers_lock.ReleaseWriterLock();
@@ -226,34 +233,40 @@ namespace PelraVio
       int fmt_adj = database_format == 32 ? 0 : 4;
       BackgroundWorker worker = (BackgroundWorker)sender;
 
-      Thread.CurrentThread.Name = "ReadDB";
+      if (Thread.CurrentThread.Name == null)
+        Thread.CurrentThread.Name = "ReadDB";
       tickers_lock.AcquireWriterLock(1000);
 
-      for (STock = 0; STock < tickers.Count; STock++)
+      try
       {
-        database_item t = tickers[STock]; 
-        if (progressHandler != null && (STock % nReportOn) == 0)
-          worker.ReportProgress(STock, t.Ticker);
+        for (STock = 0; STock < tickers.Count; STock++)
+        {
+          database_item t = tickers[STock]; 
+          if (progressHandler != null && (STock % nReportOn) == 0)
+            worker.ReportProgress(STock, t.Ticker);
 
-        database_stream.BaseStream.Seek(t.HeaderOffset, SeekOrigin.Begin);
-        database_stream.DiscardBufferedData();
-        line = database_stream.ReadLine();
+          database_stream.BaseStream.Seek(t.HeaderOffset, SeekOrigin.Begin);
+          database_stream.DiscardBufferedData();
+          line = database_stream.ReadLine();
 
-        t.CUSIP = line.Substring(11 + fmt_adj, 9);
-        t.IsForeign = line.Substring(92 + fmt_adj, 1) != "0" ? true : false;
+          t.CUSIP = line.Substring(11 + fmt_adj, 9);
+          t.IsForeign = line.Substring(92 + fmt_adj, 1) != "0" ? true : false;
 
-        line = database_stream.ReadLine();
-        t.StartDay = Convert.ToInt32(line.Substring(0, 5));
-        t.NumberOfDays = Convert.ToInt32(line.Substring(6, 5));
-        t.DailyRecord = t.HeaderRecord + 2;
-        t.StartMonth = Convert.ToInt32(line.Substring(12, 5));
-        t.NumberOfMonths = Convert.ToInt32(line.Substring(18, 5));
-        t.MonthlyRecord = t.DailyRecord + t.NumberOfDays;
-        t.NumberOfPriceAdjustments = Convert.ToInt32(line.Substring(24, 5));
-        t.PriceAdjustmentRecord = t.MonthlyRecord + t.NumberOfMonths;
+          line = database_stream.ReadLine();
+          t.StartDay = Convert.ToInt32(line.Substring(0, 5));
+          t.NumberOfDays = Convert.ToInt32(line.Substring(6, 5));
+          t.DailyRecord = t.HeaderRecord + 2;
+          t.StartMonth = Convert.ToInt32(line.Substring(12, 5));
+          t.NumberOfMonths = Convert.ToInt32(line.Substring(18, 5));
+          t.MonthlyRecord = t.DailyRecord + t.NumberOfDays;
+          t.NumberOfPriceAdjustments = Convert.ToInt32(line.Substring(24, 5));
+          t.PriceAdjustmentRecord = t.MonthlyRecord + t.NumberOfMonths;
+        }
       }
-
-      tickers_lock.ReleaseWriterLock();
+      finally
+      {
+        tickers_lock.ReleaseWriterLock();
+      }
     }
     #endregion
 

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace PelraVio.Tests
@@ -54,6 +55,40 @@ namespace PelraVio.Tests
                 Assert.Equal(new object[] { "ABC", 1u, "ABC Mining Corp", "Gold mining", "000111AA1", true, 4 },
                     new object[] { abc.Ticker, abc.UsageIdx, abc.Name, abc.NatureOfBusiness, abc.CUSIP, abc.IsCommon, abc.NumberOfDays });
                 Assert.Equal(10.03, database.Get_Daily_Data(abc, 1, 20200203).ClosingPrice);
+            });
+        }
+
+        [Fact]
+        public void ReadTakesAShortTickerLineAndRecoversFromABadRecord()
+        {
+            Helpers.Ui(() =>
+            {
+                string folder = Helpers.CopyOfDatabase();
+                string[] lines = File.ReadAllLines(folder + "Tickers.dat");
+                lines[3] = lines[3].Substring(0, 99);
+                File.WriteAllLines(folder + "Tickers.dat", lines);
+                DatabaseFile database = null;
+                Assert.Empty(Helpers.ClosingMessageBoxes(() => database = Read(folder)));
+                Assert.Equal(new[] { true, true, true, false }, new[] { 0, 1, 2, 3 }.Select(i => database.Get_Security(i).IsCommon));
+
+                string bad = Helpers.CopyOfDatabase();
+                File.WriteAllText(bad + "Data.tse", File.ReadAllText(bad + "Data.tse").Replace("    3     4     2", "    x     4     2"));
+                bool completed = false;
+                database.CompletedEventHandler = (s, e) => completed = true;
+                Assert.Single(Helpers.ClosingMessageBoxes(() =>
+                {
+                    database.Read(bad);
+                    Helpers.WaitFor(() => completed || database.DatabaseStream == null);
+                }));
+                Assert.False(completed);
+                Assert.False(database.IsInitialized);
+
+                Assert.Empty(Helpers.ClosingMessageBoxes(() =>
+                {
+                    database.Read(Helpers.DatabaseFolder);
+                    Helpers.WaitFor(() => completed);
+                }));
+                Assert.Equal("000111AA1", database.Get_Security(0).CUSIP);
             });
         }
 
