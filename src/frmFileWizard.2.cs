@@ -208,11 +208,19 @@ namespace PelraVio
                 lblWarning.Text = "No price adjustment output file specified.";
                 return false;
             }
+            foreach (TextBox tb in new TextBox[] { tbDailyFrom, tbDailyTo, tbMonthlyFrom, tbMonthlyTo })
+            {
+                if (tb.Text != "" && !long.TryParse(tb.Text, out _))
+                {
+                    lblWarning.Text = "Invalid date.";
+                    tb.Focus();
+                    return false;
+                }
+            }
             lblWarning.Text = "";
 
             saveInfo.DailyFile = lblDailyOutput.Text;
-            // An empty box becomes 0; non-empty text that does not parse throws here, since no try
-            // block surrounds these conversions.
+            // An empty box becomes 0; other text was checked above to be a number.
             saveInfo.DailyFrom = tbDailyFrom.Text == "" ? 0 : Convert.ToInt64(tbDailyFrom.Text);
             saveInfo.DailyTo = tbDailyTo.Text == "" ? 0 : Convert.ToInt64(tbDailyTo.Text);
             saveInfo.DailyOutput = gbDailySelect.Enabled;
@@ -284,6 +292,7 @@ namespace PelraVio
                 if (bn.Equals(bnPradjOutput))
                     lblPradjOutput.Text = saveDlg.FileName;
             }
+            saveDlg.Dispose();
         }
 
         // TAQ version
@@ -308,11 +317,20 @@ namespace PelraVio
                 lblWarning.Text = "No quote output file specified.";
                 return false;
             }
+            foreach (TextBox tb in new TextBox[] { tbTradeFrom, tbTradeTo, tbQuoteFrom, tbQuoteTo })
+            {
+                if (tb.Text != "" && !Int32.TryParse(tb.Text, out _))
+                {
+                    lblWarning.Text = "Invalid date.";
+                    tb.Focus();
+                    return false;
+                }
+            }
             lblWarning.Text = "";
 
             saveTaqInfo.TradeFile = lblTradeOutput.Text;
             // A blank From defaults to 0 and a blank To to 99999999, so an empty bound leaves that
-            // end of the range open; Int32.Parse throws on non-numeric text.
+            // end of the range open; other text was checked above to be a number.
             saveTaqInfo.TradeFrom = tbTradeFrom.Text == "" ? 0 : Int32.Parse(tbTradeFrom.Text);
             saveTaqInfo.TradeTo = tbTradeTo.Text == "" ? 99999999 : Int32.Parse(tbTradeTo.Text);
             // The check above rejects an enabled group with no file, so by this point this equals
@@ -328,8 +346,9 @@ namespace PelraVio
 
             // For combined output, the trade group's file and date range become the composite
             // settings, and the separate trade and quote flags are cleared so only the composite
-            // output stays set.
-            if (cbTaqOneOutputFile.Checked)
+            // output stays set. The option counts only while step 2 offers it, with both trade and
+            // quote fields chosen.
+            if (cbTaqOneOutputFile.Enabled && cbTaqOneOutputFile.Checked)
             {
                 saveTaqInfo.CompositeFile = lblTradeOutput.Text;
                 saveTaqInfo.CompositeFrom = tbTradeFrom.Text == "" ? 0 : Int32.Parse(tbTradeFrom.Text);
@@ -382,6 +401,7 @@ namespace PelraVio
                 if (bn.Equals(bnQuoteOutput))
                     lblQuoteOutput.Text = saveDlg.FileName;
             }
+            saveDlg.Dispose();
         }
 
         private void cbTaqOneOutputFile_CheckedChanged(object sender, EventArgs e)

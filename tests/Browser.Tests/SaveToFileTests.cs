@@ -13,12 +13,19 @@ namespace PelraVio.Tests
             Helpers.Ui(() =>
             {
                 string folder = Helpers.CopyOfDatabase();
+                string warning = null;
                 using (frmMain form = Helpers.OpenMain(folder))
                 {
                     Assert.True(Helpers.Get<ToolStripMenuItem>(form, "saveToFileToolStripMenuItem").Enabled);
                     Assert.False(Helpers.Get<ToolStripMenuItem>(form, "saveTSXToFileToolStripMenuItem").Enabled);
                     Assert.Empty(Helpers.ClosingMessageBoxes(() => Helpers.Call(form, "SaveToFile"), wizard =>
                     {
+                        Helpers.Call(wizard, "ShowPanel", Helpers.Get<Panel>(wizard, "panelStep2"));
+                        Helpers.Call(wizard, "bnNext_Click", null, System.EventArgs.Empty);
+                        Helpers.Get<Label>(wizard, "lblDailyOutput").Text = folder + "daily.csv";
+                        Helpers.Get<TextBox>(wizard, "tbDailyFrom").Text = "March 2";
+                        Helpers.Call(wizard, "bnNext_Click", null, System.EventArgs.Empty);
+                        warning = Helpers.Get<Label>(wizard, "lblWarning").Text;
                         var info = Helpers.Get<SaveToFileInfo>(wizard, "saveInfo");
                         Assert.Equal(4, info.Include.Length);
                         info.SetInclude(new[] { false, false, true, true });
@@ -29,6 +36,7 @@ namespace PelraVio.Tests
                         wizard.DialogResult = DialogResult.OK;
                     }));
                 }
+                Assert.Equal("Invalid date.", warning);
                 Assert.Equal(new[] { "Ticker,Usage,CUSIP,Date,CPrice", "DEF,0,000222BB2,20200302,35.03", "GHI,0,G00333CC3,20200302,44.03" }, File.ReadAllLines(folder + "daily.csv"));
             });
         }
@@ -83,6 +91,36 @@ namespace PelraVio.Tests
                 }
                 Assert.Equal(new[] { "#Ticker,Date,Price", "XYZ,20200203,4.900", "XYZ,20200205,5.000" }, File.ReadAllLines(folder + "trades.csv"));
                 Assert.Equal(new[] { "XYZ\tXyz Oil Ltd\tOil and gas\t000999ZZ9\t2020-02-03\t2020-02-05" }, File.ReadAllLines(folder + "trades.lst"));
+            });
+        }
+
+        [Fact]
+        public void TheTaqWizardStepsSaveQuotesAlone()
+        {
+            Helpers.Ui(() =>
+            {
+                string folder = Helpers.CopyOfDatabaseWithTaq();
+                string warning = null;
+                using (frmMain form = Helpers.OpenMain(folder))
+                {
+                    Assert.Empty(Helpers.ClosingMessageBoxes(() => Helpers.Call(form, "SaveTaqToFile", form.TSXIndex), wizard =>
+                    {
+                        Helpers.Call(wizard, "ShowPanel", Helpers.Get<Panel>(wizard, "panelStep1d"));
+                        Helpers.Get<ComboBox>(wizard, "cb1dList1").SelectedItem = "Ticker";
+                        Helpers.Call(wizard, "bnNext_Click", null, System.EventArgs.Empty);
+                        Helpers.Get<RadioButton>(wizard, "rb2TradeNone").Checked = true;
+                        Helpers.Call(wizard, "bnNext_Click", null, System.EventArgs.Empty);
+                        Helpers.Get<Label>(wizard, "lblQuoteOutput").Text = folder + "quotes.csv";
+                        Helpers.Get<TextBox>(wizard, "tbQuoteFrom").Text = "Feb 4";
+                        Helpers.Call(wizard, "bnNext_Click", null, System.EventArgs.Empty);
+                        warning = Helpers.Get<Label>(wizard, "lblWarning").Text;
+                        Helpers.Get<TextBox>(wizard, "tbQuoteFrom").Text = "20200204";
+                        Helpers.Call(wizard, "bnNext_Click", null, System.EventArgs.Empty);
+                    }));
+                }
+                Assert.Equal("Invalid date.", warning);
+                Assert.Equal(new[] { "#Ticker,Date,Time,Sequence Number,Bid Price,Ask Price,Bid Size,Ask Size,Halted", "ABC,20200204,9:30:00.000000000,1,10.400,10.500,2,3,",
+                    "ABC,20200205,9:30:00.000000000,1,10.500,10.600,2,3," }, File.ReadAllLines(folder + "quotes.csv"));
             });
         }
 
