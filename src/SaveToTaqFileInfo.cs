@@ -47,7 +47,7 @@ namespace PelraVio
             {
                 Include[i] = false;
             }
-            TradeOutput = QuoteOutput = false;
+            TradeOutput = QuoteOutput = CompositeOutput = false;
             TradeFile = QuoteFile = CompositeFile = "";
             TradeFrom = TradeTo = QuoteFrom = QuoteTo = CompositeFrom = CompositeTo = 0;
             for (int i = 0; i < nTradeFields; i++)

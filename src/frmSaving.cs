@@ -404,7 +404,7 @@ namespace PelraVio
 
         /// <summary>
         /// Raised after DoWork returns, whether it finished, was cancelled or threw. Closing the
-        /// writers flushes their buffered rows before the form closes.
+        /// writers flushes their buffered rows before the form closes; an error is shown first.
         /// </summary>
         void bgw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -414,6 +414,8 @@ namespace PelraVio
                 msw.Close();
             if (psw != null)
                 psw.Close();
+            if (e.Error != null)
+                MessageBox.Show(e.Error.Message, "Exception Writing File", MessageBoxButtons.OK, MessageBoxIcon.Error);
             Close();
         }
 
@@ -433,7 +435,9 @@ namespace PelraVio
             bool doTradeInTradeStream = false;
             bool doQuoteInQuoteStream = false;
             // All writers are opened before any reading, so a bad path fails early. On failure,
-            // the writers already open are closed and the error is reported.
+            // the writers already open are closed and the error is reported. Each error report is
+            // also marked complete, so the window closes as the error is shown: under Mono a form
+            // that a message box has disabled ignores a later Close.
             try
             {
                 if (TaqSaveInfo.CompositeOutput)
@@ -466,7 +470,7 @@ namespace PelraVio
                     compositeStream.Close();
                 if (listingStream != null)
                     listingStream.Close();
-                progress?.Report(new TAQProgressEventArgs(ex, null, "Exception", null, false, cancelled));
+                progress?.Report(new TAQProgressEventArgs(ex, null, "Exception", null, true, cancelled));
                 return;
             }
 
@@ -705,9 +709,9 @@ namespace PelraVio
                     }
                     catch (Exception ex)
                     {
-                        // Any other error is shown and stops further tickers; the streams are
-                        // still closed below.
-                        progress?.Report(new TAQProgressEventArgs(ex, null, "Exception", null, false, cancelled));
+                        // Any other error is shown, closes the window and stops further tickers;
+                        // the streams are still closed below.
+                        progress?.Report(new TAQProgressEventArgs(ex, null, "Exception", null, true, cancelled));
                         break;
                     }
                     // The ticker's first record supplies its ticker, name, business and CUSIP. The
@@ -756,8 +760,8 @@ namespace PelraVio
             else if (e.Archive == "Status")
             {
                 // Per-mille with rounding: 2,999 of 10,000 records gives 299.9 + 0.5, truncated to
-                // 300.
-                Progress = (int)((double)(long)e.Data / (double)NRecords * 1000.0 + 0.5);
+                // 300. With no records in the range the bar stays at 0.
+                Progress = NRecords == 0 ? 0 : (int)((double)(long)e.Data / (double)NRecords * 1000.0 + 0.5);
                 Subtitle = e.File;
                 Refresh();
             }

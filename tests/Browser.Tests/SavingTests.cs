@@ -52,6 +52,20 @@ namespace PelraVio.Tests
 
                 Assert.Equal(new[] { "#Trade,Ticker,Date,Time,Price,Shares,Buyer,Odd Lot,Specialty Cross", "#Quote,Ticker,Date,Bid Price,Ask Price,Halted",
                     "Q,ABC,20200205,10.500,10.600,", "T,ABC,20200205,9:31:00.000000000,10.550,200,001,,0" }, File.ReadAllLines(folder + "taq.csv"));
+
+                info.CompositeFrom = info.CompositeTo = 20200101;
+                var saving = new frmSaving(index, info);
+                Assert.Empty(Helpers.ClosingMessageBoxes(() => saving.ShowDialog(), seconds: 10));
+                Assert.Equal("2020-02-03", saving.Subtitle);
+                Assert.Equal(2, File.ReadAllLines(folder + "taq.csv").Length);
+
+                info.CompositeFile = folder + "missing" + Path.DirectorySeparatorChar + "taq.csv";
+                Assert.Equal(new[] { "Exception Reading TAQ" }, Helpers.ClosingMessageBoxes(() => new frmSaving(index, info).ShowDialog(), seconds: 10));
+
+                Helpers.MakeArchive(folder + "c.zip", ("ABC/20200206.txt", Helpers.DateLine(20200206, "ABC", "ABC Mining Corp", "000111AA1", "Gold mining") + "\nQ123"));
+                info.CompositeFile = folder + "taq.csv";
+                info.CompositeFrom = info.CompositeTo = 20200206;
+                Assert.Equal(new[] { "Exception Reading TAQ" }, Helpers.ClosingMessageBoxes(() => new frmSaving(new MasterIndex(folder, "TSX"), info).ShowDialog(), seconds: 10));
             });
         }
 
@@ -92,6 +106,8 @@ namespace PelraVio.Tests
                 Assert.Equal(6, months.Length);
                 Assert.Equal(new[] { "Ticker,Usage,CUSIP,Date,Div,F1,F2,F3", "ABC,1,000111AA1,20200131,0.25,1,0,2", "DEF,0,000222BB2,20200131,0.25,1,0,2", "DEF,0,000222BB2,20200228,0.5,1,1,2" },
                     File.ReadAllLines(folder + "pradj.csv"));
+
+                Assert.Equal(new[] { "Exception Writing File" }, Helpers.ClosingMessageBoxes(() => new frmSaving(database, info, new[] { "ABC", "DEF" }, new[] { "1", "0" }, new DailyCalendar(), monthly).ShowDialog()));
             });
         }
     }
