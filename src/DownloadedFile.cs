@@ -32,7 +32,7 @@ namespace PelraVio {
                     Directory.CreateDirectory(Path.GetDirectoryName(jsonPath));
                 }
                 using (StreamReader sr = new StreamReader(jsonPath)) {
-                    downloadList = JsonConvert.DeserializeObject<List<DownloadedFile>>(sr.ReadToEnd());
+                    downloadList = JsonConvert.DeserializeObject<List<DownloadedFile>>(sr.ReadToEnd()) ?? new List<DownloadedFile>();
                 }
             }
             catch (FileNotFoundException) {

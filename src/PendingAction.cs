@@ -63,9 +63,9 @@ namespace PelraVio
 
                 using (var sr = new StreamReader(workDir))
                 {
-                    // A file that is empty or holds only null deserializes to null, and that null
-                    // is returned as is instead of the empty list.
-                    actionList = JsonConvert.DeserializeObject<List<PendingAction>>(sr.ReadToEnd());
+                    // A file that is empty or holds only null deserializes to null, which gives the
+                    // empty list.
+                    actionList = JsonConvert.DeserializeObject<List<PendingAction>>(sr.ReadToEnd()) ?? new List<PendingAction>();
                 }
 
             }

@@ -75,20 +75,20 @@ namespace PelraVio
             // property needs an argument in the same position.
             Log.Error(e.Exception, "Application_ThreadException {BrowserVersion}{UserID}{UserName}{LicenseValidated}{RevisionPending}{UpgradingSoftware}{justStarted}{databaseIsOpen}{databaseIsReadOnly}{DictionaryFile}{DatabaseFile}{DailyCalendar}{MonthlyCalendar}{TSXIndex}{TSXVIndex}",
                 "2.3.032",
-                MainScreen.UserID,
-                MainScreen.UserName,
-                MainScreen.LicenseValidated,
-                MainScreen.RevisionPending,
-                MainScreen.UpgradingSoftware,
-                MainScreen.justStarted,
-                MainScreen.databaseIsOpen,
-                MainScreen.databaseIsReadOnly,
-                MainScreen.dictionary,
-                MainScreen.database,
-                MainScreen.daily_calendar,
-                MainScreen.monthly_calendar,
-                MainScreen.TSXIndex,
-                MainScreen.TSXVIndex
+                MainScreen?.UserID,
+                MainScreen?.UserName,
+                MainScreen?.LicenseValidated,
+                MainScreen?.RevisionPending,
+                MainScreen?.UpgradingSoftware,
+                MainScreen?.justStarted,
+                MainScreen?.databaseIsOpen,
+                MainScreen?.databaseIsReadOnly,
+                MainScreen?.dictionary,
+                MainScreen?.database,
+                MainScreen?.daily_calendar,
+                MainScreen?.monthly_calendar,
+                MainScreen?.TSXIndex,
+                MainScreen?.TSXVIndex
                 );
             AnnounceErrorAndClose();
         }
@@ -97,20 +97,20 @@ namespace PelraVio
         {
             Log.Error(e.ExceptionObject as Exception, "Application_ThreadException {BrowserVersion}{UserID}{UserName}{LicenseValidated}{RevisionPending}{UpgradingSoftware}{justStarted}{databaseIsOpen}{databaseIsReadOnly}{DictionaryFile}{DatabaseFile}{DailyCalendar}{MonthlyCalendar}{TSXIndex}{TSXVIndex}",
                 "2.3.032",
-                MainScreen.UserID,
-                MainScreen.UserName,
-                MainScreen.LicenseValidated,
-                MainScreen.RevisionPending,
-                MainScreen.UpgradingSoftware,
-                MainScreen.justStarted,
-                MainScreen.databaseIsOpen,
-                MainScreen.databaseIsReadOnly,
-                MainScreen.dictionary,
-                MainScreen.database,
-                MainScreen.daily_calendar,
-                MainScreen.monthly_calendar,
-                MainScreen.TSXIndex,
-                MainScreen.TSXVIndex
+                MainScreen?.UserID,
+                MainScreen?.UserName,
+                MainScreen?.LicenseValidated,
+                MainScreen?.RevisionPending,
+                MainScreen?.UpgradingSoftware,
+                MainScreen?.justStarted,
+                MainScreen?.databaseIsOpen,
+                MainScreen?.databaseIsReadOnly,
+                MainScreen?.dictionary,
+                MainScreen?.database,
+                MainScreen?.daily_calendar,
+                MainScreen?.monthly_calendar,
+                MainScreen?.TSXIndex,
+                MainScreen?.TSXVIndex
                 );
 
             AnnounceErrorAndClose();
