@@ -48,7 +48,7 @@ namespace PelraVio
         /// <summary>
         /// Count of included tickers, set in Load and used as the total in the per-ticker title.
         /// </summary>
-        private int nt;
+        private int nTickers;
         private Indices.MasterIndex Index;
         private readonly SaveToTaqFileInfo TaqSaveInfo;
         /// <summary>
@@ -160,24 +160,24 @@ namespace PelraVio
                 // A local count of day records across the included tickers, used only for the
                 // first bar range and subtitle. The NRecords field is filled later from the Set
                 // report.
-                int NRecords = 0;
-                nt = 0;
-                // Example: Include = {true, false, true} with 40 and 60 records gives nt = 2 and
-                // 100 days.
+                int nDays = 0;
+                nTickers = 0;
+                // Example: Include = {true, false, true} with 40 and 60 records gives nTickers = 2
+                // and 100 days.
                 for (int ti = 0; ti < TaqSaveInfo.Include.Length; ti++)
                 {
                     if (TaqSaveInfo.Include[ti])
                     {
-                        nt++;
-                        NRecords += Index.TNB[ti].Records.Count;
+                        nTickers++;
+                        nDays += Index.TNB[ti].Records.Count;
                     }
                 }
                 ProgressMin = 0;
-                ProgressMax = NRecords;
+                ProgressMax = nDays;
                 ShowProgress = true;
-                Title = string.Format("Saving {0:N0} {1} tickers.", nt, Index.Exchange);
+                Title = string.Format("Saving {0:N0} {1} tickers.", nTickers, Index.Exchange);
                 ShowTitle = true;
-                Subtitle = string.Format("{0:n0} total days.", NRecords);
+                Subtitle = string.Format("{0:n0} total days.", nDays);
                 ShowSubtitle = true;
                 cts = new CancellationTokenSource();
                 // A Progress<T> created here captures the UI SynchronizationContext, so
@@ -296,15 +296,14 @@ namespace PelraVio
                 }
                 else if (saveInfo.Include[index])
                 {
-                    database_item database_item = database.Get_Security(index);
+                    database_item security = database.Get_Security(index);
                     if (saveInfo.DailyOutput)
                     {
                         // Day i of the security maps to calendar entry StartDay + i and to the
                         // 1-based day ordinal i + 1 passed to Get_Daily_Data.
-                        int i_last = (int)database_item.NumberOfDays;
-                        for (int i = 0; i < i_last; i++)
+                        for (int i = 0; i < security.NumberOfDays; i++)
                         {
-                            database_daily_item daily_item = database.Get_Daily_Data(database_item, i + 1, (int)daily_calendar.GetRelative((int)database_item.StartDay + i).Date);
+                            database_daily_item daily_item = database.Get_Daily_Data(security, i + 1, (int)daily_calendar.GetRelative(security.StartDay + i).Date);
                             // A bound of 0 means no bound. Example: DailyFrom = 20200101 with
                             // DailyTo = 0 keeps every day from that date on.
                             if (saveInfo.DailyFrom == 0 || daily_item.Date >= saveInfo.DailyFrom)
@@ -312,7 +311,7 @@ namespace PelraVio
                                 {
                                     // The date is zero-padded to eight digits. The field writes
                                     // below must keep the DailyFields order used for the header.
-                                    dsw.Write(database_item.Ticker + "," + database_item.UsageIdx.ToString("0") + "," + database_item.CUSIP + "," + daily_item.Date.ToString("00000000"));
+                                    dsw.Write(security.Ticker + "," + security.UsageIdx.ToString("0") + "," + security.CUSIP + "," + daily_item.Date.ToString("00000000"));
                                     if (saveInfo.DailyFields[0])
                                         dsw.Write(",{0}", daily_item.OpeningPrice);
                                     if (saveInfo.DailyFields[1])
@@ -345,16 +344,15 @@ namespace PelraVio
                     }
                     if (saveInfo.MonthlyOutput)
                     {
-                        int j_last = (int)database_item.NumberOfMonths;
-                        for (int j = 0; j < j_last; j++)
+                        for (int j = 0; j < security.NumberOfMonths; j++)
                         {
-                            database_monthly_item monthly_item = database.Get_Monthly_Data(database_item, j + 1, (int)monthly_calendar.GetRelative((int)database_item.StartMonth + j).MonthEnd);
+                            database_monthly_item monthly_item = database.Get_Monthly_Data(security, j + 1, (int)monthly_calendar.GetRelative(security.StartMonth + j).MonthEnd);
                             // Comparing Date / 100 works at year-month level: 20200131 / 100 =
                             // 202001, so MonthlyFrom = 202001 keeps January 2020.
                             if (saveInfo.MonthlyFrom == 0 || monthly_item.Date / 100 >= saveInfo.MonthlyFrom)
                                 if (saveInfo.MonthlyTo == 0 || monthly_item.Date / 100 <= saveInfo.MonthlyTo)
                                 {
-                                    msw.Write(database_item.Ticker + "," + database_item.UsageIdx.ToString("0") + "," + database_item.CUSIP + "," + monthly_item.Date.ToString("00000000"));
+                                    msw.Write(security.Ticker + "," + security.UsageIdx.ToString("0") + "," + security.CUSIP + "," + monthly_item.Date.ToString("00000000"));
                                     if (saveInfo.MonthlyFields[0])
                                         msw.Write(",{0}", monthly_item.ClosingPrice);
                                     if (saveInfo.MonthlyFields[1])
@@ -377,11 +375,10 @@ namespace PelraVio
                     {
                         // Price adjustments have no date filter, so every record of the security
                         // is written.
-                        int k_last = (int)database_item.NumberOfPriceAdjustments;
-                        for (int k = 0; k < k_last; k++)
+                        for (int k = 0; k < security.NumberOfPriceAdjustments; k++)
                         {
-                            database_pradj_item pradj_item = database.Get_PriceAdjustment_Data(database_item, k + 1);
-                            psw.WriteLine(database_item.Ticker + "," + database_item.UsageIdx.ToString("0") + "," + database_item.CUSIP + "," + pradj_item.ExDate.ToString("00000000") + "," + pradj_item.Dividend.ToString() + "," + pradj_item.F1.ToString("0") + "," + pradj_item.F2.ToString("0") + "," + pradj_item.F3.ToString("0"));
+                            database_pradj_item pradj_item = database.Get_PriceAdjustment_Data(security, k + 1);
+                            psw.WriteLine(security.Ticker + "," + security.UsageIdx.ToString("0") + "," + security.CUSIP + "," + pradj_item.ExDate.ToString("00000000") + "," + pradj_item.Dividend.ToString() + "," + pradj_item.F1.ToString("0") + "," + pradj_item.F2.ToString("0") + "," + pradj_item.F3.ToString("0"));
                         }
                     }
                     // The value passed is the running count of written securities, not a
@@ -505,7 +502,7 @@ namespace PelraVio
                         {
                             if (R.Date > compositeTo)
                                 break;
-                            RecordsToRead += (long)R.TAQRecords;
+                            RecordsToRead += R.TAQRecords;
                         }
                     }
                 }
@@ -516,11 +513,10 @@ namespace PelraVio
 
             // One header per record type. In the composite file the header is tagged #Trade or
             // #Quote and each data line T or Q; the separate files use a bare # prefix.
-            StringBuilder sbTrade = new StringBuilder(string.Format("Ticker,Date"), 100);
-            // Sixteen trade fields and seven quote fields are read below by fixed index, so
-            // TradeFields, TradeFieldNames, QuoteFields and QuoteFieldNames need at least those
-            // lengths.
-            for (int i = 0; i < 16; i++)
+            StringBuilder sbTrade = new StringBuilder("Ticker,Date", 100);
+            // The trade and quote fields are also read below by fixed index, so TradeFields,
+            // TradeFieldNames, QuoteFields and QuoteFieldNames need at least those lengths.
+            for (int i = 0; i < TaqSaveInfo.NTradeFields; i++)
             {
                 if (TaqSaveInfo.TradeFields[i])
                     sbTrade.Append(@"," + TaqSaveInfo.TradeFieldNames[i]);
@@ -530,8 +526,8 @@ namespace PelraVio
             if (TaqSaveInfo.TradeOutput)
                 tradeStream.WriteLine("#" + sbTrade.ToString());
 
-            StringBuilder sbQuote = new StringBuilder(string.Format("Ticker,Date"), 100);
-            for (int i = 0; i < 7; i++)
+            StringBuilder sbQuote = new StringBuilder("Ticker,Date", 100);
+            for (int i = 0; i < TaqSaveInfo.NQuoteFields; i++)
             {
                 if (TaqSaveInfo.QuoteFields[i])
                     sbQuote.Append(@"," + TaqSaveInfo.QuoteFieldNames[i]);
@@ -549,7 +545,7 @@ namespace PelraVio
             {
                 if (Include[t])
                 {
-                    // The ordinal reported here becomes the "N of nt" count in the window title.
+                    // The ordinal reported here becomes the "N of nTickers" count in the window title.
                     progress?.Report(new TAQProgressEventArgs(++ticker_number, Index.TickerIndex.Value[TNB[t].Ticker], "Ticker", Index.Exchange, false, cancelled));
                     // The earliest and latest dates in the union range with at least one decoded T
                     // or Q line, updated even when no stream takes the line. They stay 0 for a
@@ -696,7 +692,7 @@ namespace PelraVio
                                     }
                                 }
                                 // Counted only once the record's entry has been read to the end.
-                                DBRecords += (long)R.TAQRecords;
+                                DBRecords += R.TAQRecords;
                             }
                         }
                     }
@@ -754,14 +750,14 @@ namespace PelraVio
             }
             else if (e.Archive == "Ticker")
             {
-                Title = string.Format("Writing {0} ticker {1}  ({2:N0} of {3:N0}).", e.Exchange, e.File, (int)e.Data, nt);
+                Title = string.Format("Writing {0} ticker {1}  ({2:N0} of {3:N0}).", e.Exchange, e.File, e.Data, nTickers);
                 Refresh();
             }
             else if (e.Archive == "Status")
             {
                 // Per-mille with rounding: 2,999 of 10,000 records gives 299.9 + 0.5, truncated to
                 // 300. With no records in the range the bar stays at 0.
-                Progress = NRecords == 0 ? 0 : (int)((double)(long)e.Data / (double)NRecords * 1000.0 + 0.5);
+                Progress = NRecords == 0 ? 0 : (int)((long)e.Data / (double)NRecords * 1000.0 + 0.5);
                 Subtitle = e.File;
                 Refresh();
             }
