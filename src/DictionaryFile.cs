@@ -173,8 +173,8 @@ namespace PelraVio {
             return count_dictionary_lines;
         }
 
-        private long Add(string ticker, uint u, long begin, long end) {
-            var item = new ticker_dictionary_item(ticker, u, begin, end);
+        private long Add(string ticker, uint usageIdx, long begin, long end) {
+            var item = new ticker_dictionary_item(ticker, usageIdx, begin, end);
             tickers.Add(item);
             return item.TickerKey;
         }

@@ -52,16 +52,16 @@ namespace PelraVio
             List<PendingAction> actionList = new List<PendingAction>();
             try
             {
-                string workDir = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\ZENDAVIK\\ZENDAVIK Browser\\PendingActions.json";
+                string jsonPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\ZENDAVIK\\ZENDAVIK Browser\\PendingActions.json";
                 // Creating the folder first means a missing file shows up as
                 // FileNotFoundException, which is caught below and gives an empty list. Otherwise
                 // it would be a DirectoryNotFoundException, which reaches the general handler.
-                if (!Directory.Exists(Path.GetDirectoryName(workDir)))
+                if (!Directory.Exists(Path.GetDirectoryName(jsonPath)))
                 {
-                    Directory.CreateDirectory(Path.GetDirectoryName(workDir));
+                    Directory.CreateDirectory(Path.GetDirectoryName(jsonPath));
                 }
 
-                using (var sr = new StreamReader(workDir))
+                using (var sr = new StreamReader(jsonPath))
                 {
                     // A file that is empty or holds only null deserializes to null, which gives the
                     // empty list.
@@ -88,15 +88,15 @@ namespace PelraVio
         {
             try
             {
-                string workDir = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\ZENDAVIK\\ZENDAVIK Browser\\PendingActions.json";
-                if (!Directory.Exists(Path.GetDirectoryName(workDir)))
+                string jsonPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\ZENDAVIK\\ZENDAVIK Browser\\PendingActions.json";
+                if (!Directory.Exists(Path.GetDirectoryName(jsonPath)))
                 {
-                    Directory.CreateDirectory(Path.GetDirectoryName(workDir));
+                    Directory.CreateDirectory(Path.GetDirectoryName(jsonPath));
                 }
 
                 // CreateText creates or truncates the file, so the saved list replaces whatever
                 // was stored before.
-                using (var file = File.CreateText(workDir))
+                using (var file = File.CreateText(jsonPath))
                 {
                     var serializer = new JsonSerializer();
                     serializer.Serialize(file, list);

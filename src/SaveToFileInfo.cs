@@ -43,11 +43,11 @@ namespace PelraVio
             dailyFrom = dailyTo = monthlyFrom = monthlyTo = 0;
             // The daily and monthly arrays are reused rather than reallocated, so they are cleared
             // in place here.
-            for (int i = 0; i < (int)nDailyFields; i++)
+            for (int i = 0; i < nDailyFields; i++)
             {
                 dailyFields[i] = false;
             }
-            for (int i = 0; i < (int)nMonthlyFields; i++)
+            for (int i = 0; i < nMonthlyFields; i++)
             {
                 monthlyFields[i] = false;
             }

@@ -58,7 +58,7 @@ namespace PelraVio
 
             // Holds each moved file as (backup path, original path), in move order, so that a
             // cancellation can put every one back.
-            List<(string source, string target)> movedist = new List<(string, string)>();
+            List<(string source, string target)> movedList = new List<(string, string)>();
 
             string localpath = row.Cells["pLocal"].Value as string;
 
@@ -80,14 +80,14 @@ namespace PelraVio
                 {
                     // Summed in a first pass so every archive report carries the total
                     // uncompressed size; it is never reduced as entries finish.
-                    long ufl = 0;
+                    long uncompressedLength = 0;
                     // get all the uncompressed length for the entire archive
                     foreach (ZipArchiveEntry item in archive.Entries)
                     {
-                        ufl += item.Length;
+                        uncompressedLength += item.Length;
                     }
 
-                    int eptr = 0;
+                    int filesDone = 0;
 
                     foreach (ZipArchiveEntry item in archive.Entries)
                     {
@@ -96,9 +96,9 @@ namespace PelraVio
                         ct.ThrowIfCancellationRequested();
                         if (progress != null)
                         {
-                            // eptr is always below the entry count inside the loop, so isfinished
-                            // is false here; only the closing report can set it.
-                            progress.Report(new ProcessZipArchiveEventArgs(archivedFileName: item.FullName, uncompressedLength: ufl, filesDone: eptr, isfinished: eptr == archive.Entries.Count, data: data));
+                            // filesDone is always below the entry count inside the loop, so
+                            // isfinished is false here; only the closing report can set it.
+                            progress.Report(new ProcessZipArchiveEventArgs(archivedFileName: item.FullName, uncompressedLength: uncompressedLength, filesDone: filesDone, isfinished: filesDone == archive.Entries.Count, data: data));
                         }
 
                         if (movetobackup)
@@ -121,7 +121,7 @@ namespace PelraVio
                             if (File.Exists(srcFilePath))
                             {
                                 File.Move(srcFilePath, targetFilePath);
-                                movedist.Add((source: targetFilePath, target: srcFilePath));
+                                movedList.Add((source: targetFilePath, target: srcFilePath));
                             }
                         }
 
@@ -129,13 +129,13 @@ namespace PelraVio
                         // original location.
                         processFile(item, processProgress, data, ct);
 
-                        eptr++;
+                        filesDone++;
                     }
                     if (progress != null)
                     {
-                        // After the loop eptr equals the entry count, so this is the report with
-                        // isfinished true.
-                        progress.Report(new ProcessZipArchiveEventArgs(archivedFileName: "Complete", uncompressedLength: ufl, filesDone: eptr, isfinished: eptr == archive.Entries.Count, data: data));
+                        // After the loop filesDone equals the entry count, so this is the report
+                        // with isfinished true.
+                        progress.Report(new ProcessZipArchiveEventArgs(archivedFileName: "Complete", uncompressedLength: uncompressedLength, filesDone: filesDone, isfinished: filesDone == archive.Entries.Count, data: data));
                     }
                 }
             }
@@ -151,7 +151,7 @@ namespace PelraVio
 
                     // Pairs are replayed in move order; when rewindFile is null nothing is
                     // restored, and the backup folder is kept below.
-                    foreach ((string source, string target) in movedist)
+                    foreach ((string source, string target) in movedList)
                     {
                         if (rewindFile != null)
                         {

@@ -229,7 +229,7 @@ namespace PelraVio
     private void bw_DoWork(object sender, DoWorkEventArgs e)
     {
       string line;
-      int STock;
+      int stock;
       int fmt_adj = database_format == 32 ? 0 : 4;
       BackgroundWorker worker = (BackgroundWorker)sender;
 
@@ -239,11 +239,11 @@ namespace PelraVio
 
       try
       {
-        for (STock = 0; STock < tickers.Count; STock++)
+        for (stock = 0; stock < tickers.Count; stock++)
         {
-          database_item t = tickers[STock]; 
-          if (progressHandler != null && (STock % nReportOn) == 0)
-            worker.ReportProgress(STock, t.Ticker);
+          database_item t = tickers[stock]; 
+          if (progressHandler != null && (stock % nReportOn) == 0)
+            worker.ReportProgress(stock, t.Ticker);
 
           database_stream.BaseStream.Seek(t.HeaderOffset, SeekOrigin.Begin);
           database_stream.DiscardBufferedData();

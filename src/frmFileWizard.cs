@@ -424,8 +424,8 @@ namespace PelraVio
         {
             char[] separators = { ' ', ',', '\t' };
             string str; // line read from wizard file
-            string[] strary; // array of strings in above
-            int cpr;
+            string[] tokens; // array of strings in above
+            int comparison;
             int j;
 
             OpenFileDialog opf = new OpenFileDialog();
@@ -440,8 +440,8 @@ namespace PelraVio
                         {
                             if (str.Length > 0 && str[0] != '!' && str[0] != '#')
                             {
-                                strary = str.Split(separators, StringSplitOptions.RemoveEmptyEntries);
-                                if (strary.Length == 0)
+                                tokens = str.Split(separators, StringSplitOptions.RemoveEmptyEntries);
+                                if (tokens.Length == 0)
                                     continue;
                                 // The scan stops at the first ticker that compares greater than
                                 // the token, so it relies on s_tickers being sorted in CompareTo
@@ -455,16 +455,16 @@ namespace PelraVio
                                     // is "3", while a bare "XYZ" marks every XYZ row. In TAQ mode
                                     // s_usage is null, so isTaq is tested first to short-circuit
                                     // before the array is read.
-                                    cpr = s_tickers[j].CompareTo(strary[0]);
-                                    if (cpr > 0)
+                                    comparison = s_tickers[j].CompareTo(tokens[0]);
+                                    if (comparison > 0)
                                         break;
-                                    else if (cpr == 0)
+                                    else if (comparison == 0)
                                     {
                                         // found matching ticker
                                         // if file has a 2nd string, it is also the usage code
                                         // check it matches
 
-                                        if (isTaq || strary.Count() < 2 || strary[1].CompareTo(s_usage[j]) == 0)
+                                        if (isTaq || tokens.Count() < 2 || tokens[1].CompareTo(s_usage[j]) == 0)
                                             include_file[j] = true;
                                     }
                                 }
