@@ -92,7 +92,7 @@ namespace PelraVio
 
                     int offset = 0;
 
-                    // The list and the shared count are cleared before parsing, and the catch
+                    // The list and the count are cleared before parsing, and the catch
                     // calls Reset, so a failure part-way through leaves nothing half loaded.
                     months.Clear();
                     count_months = 0;
@@ -138,7 +138,7 @@ namespace PelraVio
                         // 75, the last pair ends at 75 + 14 × 18 = 327, where the ZENDAVIK fields
                         // begin. The final field ends at 347 + 10 = 357, the line length.
                         int n = 75;
-                        for (int i = 0; i < daily_calendar_item.SubIndexCount; i++)
+                        for (int i = 0; i < monthly_calendar_item.SubIndexCount; i++)
                         {
                             months[count_months].SetSubIndex_PriceIndex(i, Convert.ToDouble(line.Substring(n + offset, 9)));
                             months[count_months].SetSubIndex_TotalReturnIndex(i, Convert.ToDouble(line.Substring(n + 9 + offset, 9)));

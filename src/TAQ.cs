@@ -17,7 +17,7 @@ namespace PelraVio
     // Properties:
     //     string Filename;    filename to be read
     //     string Archive;     archive file containing the above file
-    //     string Exchange;    exchange code for the data returned (N = NYSE, T = Nasdaq)
+    //     string Exchange;    exchange code for the data returned (TSX or TSXV)
     //     List<TAQ_Item> Records;     list of the Quote and Trade records created for this file
     //     bool IsCanceled;    set to true if the read operation was canceled
     //     bool IsComplete;    completion flag of the read operation
