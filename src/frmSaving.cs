@@ -514,8 +514,9 @@ namespace PelraVio
             // One header per record type. In the composite file the header is tagged #Trade or
             // #Quote and each data line T or Q; the separate files use a bare # prefix.
             StringBuilder sbTrade = new StringBuilder("Ticker,Date", 100);
-            // The trade and quote fields are also read below by fixed index, so TradeFields,
-            // TradeFieldNames, QuoteFields and QuoteFieldNames need at least those lengths.
+            // The trade and quote fields are also read below by fixed index, so TradeFields and
+            // TradeFieldNames need NTradeFields entries, QuoteFields and QuoteFieldNames
+            // NQuoteFields.
             for (int i = 0; i < TaqSaveInfo.NTradeFields; i++)
             {
                 if (TaqSaveInfo.TradeFields[i])
